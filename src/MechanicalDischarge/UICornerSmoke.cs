@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+namespace SmokeControl.MechanicalDischarge
+{
+    public partial class UICornerSmoke : UserControl
+    {
+    }
+}
