@@ -60,6 +60,32 @@ namespace SmokeControl.MechanicalDischarge
         }
     }
     /// <summary>
+    /// 中庭的类，为了使重新序列化能从文件中反序列化
+    /// </summary>
+    [Serializable]
+    public class Atrium : Host
+    {
+        public double m_dVo_AtriumVolume;
+        public int m_nn_AirChangeTimes;
+        public Atrium(string sSysName)
+        {
+            m_sSysName = sSysName;
+            m_dVo_AtriumVolume = 17000;
+            m_nn_AirChangeTimes = 6;
+        }
+        /// <summary>
+        /// m_dV_SmokeEmission
+        /// 排烟量 V = Vo*n
+        /// </summary>
+        public double m_dV_SmokeEmission
+        {
+            get
+            {
+                return m_dVo_AtriumVolume * m_nn_AirChangeTimes;
+            }
+        }
+    }
+    /// <summary>
     /// close walkway的类，为了使重新序列化能从文件中反序列化
     /// </summary>
     [Serializable]
