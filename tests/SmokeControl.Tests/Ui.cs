@@ -12,7 +12,7 @@ namespace SmokeControl.Tests
 
         public static T Get<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
+            return (T)Member(o.GetType(), t => t.GetField(name, All)).GetValue(o);
         }
 
         public static string Text(object o, string name)
@@ -27,7 +27,23 @@ namespace SmokeControl.Tests
 
         public static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, All).Invoke(o, args);
+            return Member(o.GetType(), t => t.GetMethod(method, All)).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Private members of a base class are found only on that class, so the search climbs.
+        /// </summary>
+        private static TMember Member<TMember>(System.Type type, System.Func<System.Type, TMember> find) where TMember : class
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                TMember member = find(type);
+                if (member != null)
+                {
+                    return member;
+                }
+            }
+            return null;
         }
 
         /// <summary>
