@@ -83,5 +83,90 @@ namespace SmokeControl.Tests
             Assert.Equal(5, bs.m_ddb_FlueGasUnderSmokeExhaustPortThick);
             Assert.Equal("未超过临界排烟量", bs.m_sProofreadingResults);
         }
+
+        [Fact]
+        public void UndergroundGaragePageCalculates()
+        {
+            UIUndergroundGarage ui = new UIUndergroundGarage("车库1", "屋顶", "B1层");
+            Ui.Type(ui, "txtS_UndergroundGarageArea", "1000");
+            Ui.Type(ui, "txtH_UndergroundGarageHeight", "4");
+            Ui.Type(ui, "txtn_AirChangeTimes", "5");
+            Ui.Click(ui, "btnCalculation_Click");
+            Assert.Equal(1000, ui.m_UG.m_dS_UndergroundGarageArea);
+            Assert.Equal(4, ui.m_UG.m_dH_UndergroundGarageHeight);
+            Assert.Equal(5, ui.m_UG.m_nn_AirChangeTimes);
+            // V = S*H*n = 1000*4*5
+            Assert.Equal("20000", Ui.Text(ui, "txtV_SmokeEmission"));
+        }
+
+        [Fact]
+        public void AtriumPageCalculates()
+        {
+            UIAtrium ui = new UIAtrium("中庭1", "屋顶", "1层");
+            Ui.Type(ui, "txtVo_AtriumVolume", "10000");
+            Ui.Type(ui, "txtn_AirChangeTimes", "4");
+            Ui.Click(ui, "btnCalculation_Click");
+            Assert.Equal(10000, ui.m_A.m_dVo_AtriumVolume);
+            Assert.Equal(4, ui.m_A.m_nn_AirChangeTimes);
+            Assert.Equal("40000", Ui.Text(ui, "txtV_SmokeEmission"));
+        }
+
+        [Fact]
+        public void ClosedWalkwayPageCalculates()
+        {
+            UIClosedWalkway ui = new UIClosedWalkway("走道1", "屋顶", "1层");
+            Ui.Get<RadioButton>(ui, "radBtnOneSmokeControlZone").Checked = true;
+            Ui.Type(ui, "txtVu_SmokeEmissionPerUnitArea", "60");
+            Ui.Type(ui, "txtS_MaxSmokeControlZoneArea", "100");
+            Ui.Click(ui, "btnCalculation_Click");
+            Assert.True(ui.m_CW.m_bSmokeControlZoneNumber);
+            Assert.Equal(60, ui.m_CW.m_dVu_SmokeEmissionPerUnitArea);
+            Assert.Equal(100, ui.m_CW.m_dS_MaxSmokeControlZoneArea);
+            // 60*100 = 6000 is raised to the one-zone floor of 7200.
+            Assert.Equal("7200", Ui.Text(ui, "txtV_SmokeEmission"));
+        }
+
+        [Fact]
+        public void AxisymmetricPageCalculates()
+        {
+            UIAxisymmetricSmoke ui = new UIAxisymmetricSmoke("轴对称1", "屋顶", "1层");
+            Ui.Get<ComboBox>(ui, "comBoxQ_APlaceOfFire").SelectedItem = "3.0-设有喷淋的商场";
+            Ui.Get<RadioButton>(ui, "radBtnNoHave").Checked = true;
+            Ui.Type(ui, "txtBuildingHeight", "10");
+            Ui.Type(ui, "txtZ_FuelToSomkeHeight", "4");
+            Ui.Click(ui, "btnCalculation_Click");
+            Assert.Equal(3.0, ui.m_AS.m_dQ_APlaceOfFire);
+            Assert.Equal("3.0-设有喷淋的商场", ui.m_AS.m_sQ);
+            Assert.False(ui.m_AS.m_bHaveNozzle);
+            Assert.Equal(4, ui.m_AS.m_dZ_FuelToSomkeHeight);
+            Assert.Equal("2100", Ui.Text(ui, "txtQc_ConvectivePartOfHeatRelease"));
+            Assert.Equal("2.6", Ui.Text(ui, "txtHq_MinClearHeight"));
+            Assert.Equal(ui.m_AS.m_dMP_MassFlowOfTobacco.ToString(RD), Ui.Text(ui, "txtMP_MassFlowOfTobacco"));
+            Assert.Equal(ui.m_AS.m_dV_SmokeEmission.ToString(RD), Ui.Text(ui, "txtV_SmokeEmission"));
+            Assert.Equal(ui.m_AS.m_dVcrit_NearSmokeEmission.ToString(RD), Ui.Text(ui, "txtVcrit_NearSmokeEmission"));
+            Assert.Equal("未超过临界排烟量", Ui.Text(ui, "labResult"));
+        }
+
+        [Fact]
+        public void WindowPageCalculates()
+        {
+            UIWindowSmoke ui = new UIWindowSmoke("窗口1", "屋顶", "1层");
+            Ui.Get<ComboBox>(ui, "comBoxQ_APlaceOfFire").SelectedItem = "3.0-设有喷淋的商场";
+            Ui.Type(ui, "txtAw_WindowOpeningArea", "4");
+            Ui.Type(ui, "txtHw_WindowOpeningHeight", "2");
+            Ui.Type(ui, "txtZw_OpeningTopToSmokeHeight", "1.5");
+            Ui.Click(ui, "btnCalculation_Click");
+            Assert.Equal(3.0, ui.m_WS.m_dQ_APlaceOfFire);
+            Assert.Equal(4, ui.m_WS.m_dAw_WindowOpeningArea);
+            Assert.Equal(2, ui.m_WS.m_dHw_WindowOpeningHeight);
+            Assert.Equal(1.5, ui.m_WS.m_dZw_OpeningTopToSmokeHeight);
+            // With nozzles: 0.7*3*1000*0.6; αw = 2.4*4^(2/5)*2^(1/5)-2.1*2
+            Assert.Equal("1260", Ui.Text(ui, "txtQc_ConvectivePartOfHeatRelease"));
+            Assert.Equal("0.6", Ui.Text(ui, "txtaw_WindowSmokeCoff"));
+            Assert.Equal(ui.m_WS.m_dMP_MassFlowOfTobacco.ToString(RD), Ui.Text(ui, "txtMP_MassFlowOfTobacco"));
+            Assert.Equal(ui.m_WS.m_dV_SmokeEmission.ToString(RD), Ui.Text(ui, "txtV_SmokeEmission"));
+            Assert.Equal(ui.m_WS.m_dVcrit_NearSmokeEmission.ToString(RD), Ui.Text(ui, "txtVcrit_NearSmokeEmission"));
+            Assert.Equal("未超过临界排烟量", Ui.Text(ui, "labResult"));
+        }
     }
 }
