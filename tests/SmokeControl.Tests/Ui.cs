@@ -1,6 +1,9 @@
 using System.Reflection;
 using System.Windows.Forms;
 
+// Windows Forms under Mono is not safe across threads: the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SmokeControl.Tests
 {
     /// <summary>
