@@ -421,6 +421,11 @@ namespace SmokeControl
                     e.CancelEdit = true;
                     treeView.SelectedNode.BeginEdit();
                 }
+                else if (!e.CancelEdit)
+                {
+                    // 重命名后，复制、删除与再次重命名都按新名称查找该系统
+                    m_sSysName = e.Label;
+                }
             }
 
             // Label editing stays off except while a rename is in progress. It has to be switched
@@ -447,6 +452,7 @@ namespace SmokeControl
                 // Turns off the system-level context menu items, because copy, delete and rename
                 // only apply to a single system node.
                 RightClickState(false);
+                EditState(false);
             }
             else if (e.Node.Level == 1)
             {
@@ -454,6 +460,7 @@ namespace SmokeControl
                 m_sRecordSubSysName = "";
                 m_sSysName = "";
                 RightClickState(false);
+                EditState(false);
             }
             else if(e.Node.Level == 2)
             {
@@ -461,9 +468,11 @@ namespace SmokeControl
                 m_sRecordSubSysName = e.Node.Text;
                 m_sSysName = "";
                 RightClickState(false);
+                EditState(false);
                 // At the kind level only item 2 of the tree menu is enabled again. This depends on
                 // the item order in menuStripTree.
                 menuStripTree.Items[2].Enabled = true;
+                编辑ToolStripMenuItem.DropDownItems[2].Enabled = true;
             }
             else if (e.Node.Level == 3)
             {
@@ -473,6 +482,7 @@ namespace SmokeControl
                 m_sRecordSubSysName = e.Node.Parent.Text;
                 m_sSysName = e.Node.Text;
                 RightClickState(true);
+                EditState(true);
             }
 
             // The project root is recognised by its caption matching the project name. A new

@@ -207,7 +207,7 @@ namespace SmokeControl
                 // The label for each flag is fixed by that flag's boolean value, so swapping the
                 // branches would reverse what the sheet reports.
                 string strTmp = "";
-                if (cCurrent.m_bHaveAC)
+                if (!cCurrent.m_bHaveAC)
                 {
                     strTmp = "0（无前室）";
                 }
@@ -277,7 +277,7 @@ namespace SmokeControl
                 }
                 // The same m_bHaveAC flag that picks the "无前室" label above also picks the formula
                 // for that case, so the label and the formula always agree.
-                if (cCurrent.m_bHaveAC)
+                if (!cCurrent.m_bHaveAC)
                 {
                     nNowRow = Excel_NormalParaInput(nNowRow, nRef, string.Format("总送风量(无前室) L = F4*(0.0038*C1*f*d4＋0.0014*C2*a4)*3600= {0} m^3/h", cCurrent.m_dElevatorShaftAirSupplyNumber.ToString(m_sRD)));
                 }

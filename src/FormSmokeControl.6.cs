@@ -1,5 +1,4 @@
 using Aspose.Cells;
-using SmokeControl.Hydraulic;
 using SmokeControl.MechanicalDischarge;
 using System;
 using System.Windows.Forms;
@@ -314,7 +313,7 @@ namespace SmokeControl
                 else
                     nNowRow = Excel_NormalParaInput(nNowRow, 1, string.Format("火灾热释放量的对流部分(无喷头) Qc = 0.7*Q = {0} kw", cWindowSmoke.m_dQc_ConvectivePartOfHeatRelease.ToString(m_sRD)));
 
-                nNowRow = Excel_NormalParaInput(nNowRow, 2, string.Format("窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = {0}", cWindowSmoke.m_dAw_WindowOpeningArea.ToString(m_sRD)));
+                nNowRow = Excel_NormalParaInput(nNowRow, 2, string.Format("窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = {0}", cWindowSmoke.m_daw_WindowSmokeCoff.ToString(m_sRD)));
                 // The mass flow text uses αw from the previous line together with Aw and Hw.
                 nNowRow = Excel_NormalParaInput(nNowRow, 3, string.Format("烟缕的质量流量 Mρ= 0.68*[Aw* Hw^(1/2)]^(1/3) * (Zw+αw)^(5/3) +1.59*Aw*Hw^(1/2) = {0} kg/s", cWindowSmoke.m_dMP_MassFlowOfTobacco.ToString(m_sRD)));
                 nNowRow = Excel_NormalParaInput(nNowRow, 4, string.Format("烟气层平均温度与环境温度的差 ΔT = Qc / (Mρ*Cp) = {0} K", cWindowSmoke.m_dTT_SmokeTemperatureDifference.ToString(m_sRD)));

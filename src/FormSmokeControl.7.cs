@@ -5,15 +5,6 @@ namespace SmokeControl
 {
     public partial class FormSmokeControl : Form
     {
-        #region 变量声明
-
-        private ScProject m_cScProject;//方案定义
-        private Workbook m_book;//工作簿
-        private Worksheet m_sheet;//工作表
-        private string m_sRD;
-        private string m_sSysName;//系统名称
-        #endregion
-
         #region 机械排烟
 
         /// <summary>

@@ -223,7 +223,7 @@ namespace SmokeControl
                 {
                     nNowRow = Excel_NormalParaInput(nNowRow, 1, string.Format(@"火灾热释放量的对流部分(无喷头) Qc = 0.7*Q = {0} kw", Temp_WindowSmoke.m_dQc_ConvectivePartOfHeatRelease.ToString(this.m_sRD)));
                 }
-                nNowRow = Excel_NormalParaInput(nNowRow, 2, string.Format(@"窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = {0}", Temp_WindowSmoke.m_dAw_WindowOpeningArea.ToString(this.m_sRD)));
+                nNowRow = Excel_NormalParaInput(nNowRow, 2, string.Format(@"窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = {0}", Temp_WindowSmoke.m_daw_WindowSmokeCoff.ToString(this.m_sRD)));
                 // Example inputs for reading this row: Aw = 4 m^2 and Hw = 2 m give Aw*Hw^(1/2) ≈
                 // 5.66. That term appears in both parts of the expression.
                 nNowRow = Excel_NormalParaInput(nNowRow, 3, string.Format(@"烟缕的质量流量 Mρ= 0.68*[Aw* Hw^(1/2)]^(1/3) * (Zw+αw)^(5/3) +1.59*Aw*Hw^(1/2) = {0} kg/s", Temp_WindowSmoke.m_dMP_MassFlowOfTobacco.ToString(this.m_sRD)));
@@ -450,7 +450,7 @@ namespace SmokeControl
                 // last branch needs exact double equality.
                 if (Temp_CornerSmoke.m_dZ_FuelToSomkeHeight > Temp_CornerSmoke.m_dZ1_FlameLimitHeight)
                 {
-                    nNowRow = Excel_NormalParaInput(nNowRow, 3, string.Format(@"烟缕的质量流量(Z>Z1) Mρ= 0.0.01775*(4*Qc)^(1/3) * Z^(5/3) +0.0018*Qc = {0} kg/s", Temp_CornerSmoke.m_dMP_MassFlowOfTobacco.ToString(this.m_sRD)));
+                    nNowRow = Excel_NormalParaInput(nNowRow, 3, string.Format(@"烟缕的质量流量(Z>Z1) Mρ= 0.01775*(4*Qc)^(1/3) * Z^(5/3) +0.0018*Qc = {0} kg/s", Temp_CornerSmoke.m_dMP_MassFlowOfTobacco.ToString(this.m_sRD)));
                 }
                 else if (Temp_CornerSmoke.m_dZ_FuelToSomkeHeight < Temp_CornerSmoke.m_dZ1_FlameLimitHeight)
                 {

@@ -336,6 +336,46 @@ namespace SmokeControl
             // The success message is shown only after Save returns without throwing.
             System.Windows.Forms.MessageBox.Show(string.Format("生成成功!"));
         }
+
+        /// <summary>
+        /// 全部计算：每个系统页面先写入参数，再显示结果。保存时也调用（sender 与 e 为 null），故不弹出提示
+        /// </summary>
+        private void 全部计算AToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MechanicalSmokeGuardAgainstSys sga = m_cScProject.m_cMechanicalSmokeGuardAgainstSys;
+            MechanicalDischargeSys md = m_cScProject.m_cMechanicalDischargeSys;
+            NaturalDischargeSys nd = m_cScProject.m_cNaturalDischargeSys;
+            IEnumerable<IUILimit>[] arrUI = {
+                sga.lstUIAnteriorChamber, sga.lstUISmokeProofStaircase, sga.lstUIElevatorShaft, sga.lstUIRefugeLayer,
+                md.lstUIUndergroundGarage, md.lstUIAtrium, md.lstUIClosedWalkway, md.lstUIAxisymmetricSmoke,
+                md.lstUIBalconySmoke, md.lstUIWindowSmoke, md.lstUIWallSmoke, md.lstUICornerSmoke,
+                nd.lstUIAxisymmetricSmoke, nd.lstUIBalconySmoke, nd.lstUIWindowSmoke, nd.lstUIWallSmoke, nd.lstUICornerSmoke };
+            foreach (IEnumerable<IUILimit> lstUI in arrUI)
+            {
+                if (lstUI == null)
+                {
+                    continue;
+                }
+                foreach (IUILimit ui in lstUI)
+                {
+                    ui.ParameterWrite();
+                    ui.ResultUpdata();
+                }
+            }
+        }
+
+        private void 输出Excel计算书EToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            saveFileDialog = new SaveFileDialog();
+            saveFileDialog.DefaultExt = "xlsx";
+            saveFileDialog.Filter = "Excel计算书|*.xlsx";
+            saveFileDialog.FileName = m_cScProject.m_sProjectName + "计算书";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                全部计算AToolStripMenuItem_Click(null, null);
+                OutputExcel(saveFileDialog.FileName);
+            }
+        }
         ////---------报表-----------//
         string GetValue(Object obj, string str)
         {
@@ -702,8 +742,8 @@ namespace SmokeControl
                             {
                                 if (xTn.Nodes.Count == 0)
                                 {
-                                    DelSys(m_sRecordSysName, xTn.Text, "");
-                                    treeView.Nodes.Remove(xTn);
+                                    DelSys(x.Text, xTn.Text, "");
+                                    xTn.Remove();
                                 }
                             }
                         }

@@ -18,6 +18,11 @@ namespace SmokeControl.Tests
             return (T)Member(o.GetType(), t => t.GetField(name, All)).GetValue(o);
         }
 
+        public static void Set(object o, string name, object value)
+        {
+            Member(o.GetType(), t => t.GetField(name, All)).SetValue(o, value);
+        }
+
         public static string Text(object o, string name)
         {
             return Get<Control>(o, name).Text;
