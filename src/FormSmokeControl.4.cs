@@ -121,6 +121,8 @@ namespace SmokeControl
 
         private void OutputWord(string sPath)
         {
+            // The workbook is saved as a Word document when the path ends in .docx.
+            OutputExcel(sPath);
         }
         /// <summary>
         /// Gives the same three counts as GetSysNumber by summing the same lists with the same null

@@ -366,14 +366,27 @@ namespace SmokeControl
 
         private void 输出Excel计算书EToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            OutputReport("xlsx", "Excel计算书|*.xlsx", OutputExcel);
+        }
+
+        private void 输出Word计算书WToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OutputReport("docx", "Word计算书|*.docx", OutputWord);
+        }
+
+        /// <summary>
+        /// 询问计算书的保存路径，全部计算后输出
+        /// </summary>
+        private void OutputReport(string sExt, string sFilter, Action<string> output)
+        {
             saveFileDialog = new SaveFileDialog();
-            saveFileDialog.DefaultExt = "xlsx";
-            saveFileDialog.Filter = "Excel计算书|*.xlsx";
+            saveFileDialog.DefaultExt = sExt;
+            saveFileDialog.Filter = sFilter;
             saveFileDialog.FileName = m_cScProject.m_sProjectName + "计算书";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 全部计算AToolStripMenuItem_Click(null, null);
-                OutputExcel(saveFileDialog.FileName);
+                output(saveFileDialog.FileName);
             }
         }
         ////---------报表-----------//

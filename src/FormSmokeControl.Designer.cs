@@ -156,6 +156,7 @@ namespace SmokeControl
             // 
             this.输出Word计算书WToolStripMenuItem.Name = "输出Word计算书WToolStripMenuItem";
             this.输出Word计算书WToolStripMenuItem.Text = "输出Word计算书(&W)";
+            this.输出Word计算书WToolStripMenuItem.Click += new System.EventHandler(this.输出Word计算书WToolStripMenuItem_Click);
             // 
             // 输出Excel计算书EToolStripMenuItem
             // 

@@ -1,5 +1,6 @@
 // Replacement for the Aspose.Cells package (a paid licence that can't be had here): only the
-// members that src/ calls, writing a real workbook through EPPlus 4.5.3.3.
+// members that src/ calls, writing a real workbook through EPPlus 4.5.3.3 (or, for a .docx name,
+// a Word document through DocumentFormat.OpenXml 2.20.0).
 using System.Collections.Generic;
 using System.IO;
 using OfficeOpenXml;
@@ -24,8 +25,17 @@ namespace Aspose.Cells
 
         public StyleCollection Styles { get; private set; }
 
+        /// <summary>
+        /// The format follows the extension, as in Aspose.Cells: .docx writes a Word document,
+        /// anything else a .xlsx workbook.
+        /// </summary>
         public void Save(string fileName)
         {
+            if (Path.GetExtension(fileName).ToLowerInvariant() == ".docx")
+            {
+                WordDocument.Save(m_package.Workbook.Worksheets[1], fileName);
+                return;
+            }
             m_package.SaveAs(new FileInfo(fileName));
         }
     }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using OfficeOpenXml;
 using SmokeControl.MechanicalSmokeGuardAgainst;
 using Xunit;
-using MD = SmokeControl.MechanicalDischarge;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace SmokeControl.Tests
 {
@@ -161,18 +161,27 @@ namespace SmokeControl.Tests
             Assert.Equal(0, m_form.treeView.Nodes[0].Nodes[0].Nodes.Count);
         }
 
-        [Fact]
-        public void ExcelReportHoldsEverySystemBlock()
+        /// <summary>
+        /// One system of each kind, then the report as OutputExcel builds it, without its closing
+        /// message box.
+        /// </summary>
+        private Aspose.Cells.Workbook Report()
         {
             foreach (string[] kind in Kinds)
             {
                 NewSystem(kind[0], kind[1], "系统1");
             }
-            // As OutputExcel does, without its closing message box.
             Aspose.Cells.Workbook book = new Aspose.Cells.Workbook();
             Ui.Set(m_form, "m_book", book);
             Ui.Set(m_form, "m_sheet", book.Worksheets[0]);
             Ui.Call(m_form, "Excel_Main");
+            return book;
+        }
+
+        [Fact]
+        public void ExcelReportHoldsEverySystemBlock()
+        {
+            Aspose.Cells.Workbook book = Report();
             string sPath = Path.Combine(m_sDir, "计算书.xlsx");
             book.Save(sPath);
 
@@ -194,6 +203,29 @@ namespace SmokeControl.Tests
                 Assert.Contains("电梯井有无前室：0（无前室）", texts);
                 Assert.Contains("窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = 0.382", texts);
                 Assert.True(sheet.Cells["A2"].Merge);
+            }
+        }
+
+        [Fact]
+        public void WordReportHoldsEverySystemBlock()
+        {
+            string sPath = Path.Combine(m_sDir, "计算书.docx");
+            Report().Save(sPath);
+
+            using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument document = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(sPath, false))
+            {
+                W.TableCell[] cells = document.MainDocumentPart.Document.Body.Descendants<W.TableCell>().ToArray();
+                string[] texts = cells.Select(c => c.InnerText).ToArray();
+                foreach (string title in new[] { "前室", "防烟楼梯间", "电梯井", "避难层", "地下汽车库", "中庭", "封闭内走道/房间" })
+                {
+                    Assert.Contains("系统1【" + title + "】", texts);
+                }
+                Assert.Equal(2, texts.Count(t => t == "系统1【墙型烟缕】"));
+                Assert.Contains("总送风量 L = 39085.443 m^3/h", texts);
+                // The title spans the report's seven columns and is bold, as in the workbook.
+                W.TableCell heading = cells.First(c => c.InnerText == "工程1 防排烟计算书");
+                Assert.Equal(7, heading.TableCellProperties.GetFirstChild<W.GridSpan>().Val.Value);
+                Assert.NotNull(heading.Descendants<W.Bold>().FirstOrDefault());
             }
         }
     }
