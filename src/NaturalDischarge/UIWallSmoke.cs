@@ -1,143 +1,50 @@
-using System;
-using System.Windows.Forms;
+using ScSystem;
 
 namespace SmokeControl.NaturalDischarge
 {
     /// <summary>
-    /// 自然排烟：墙型烟缕页面
+    /// 自然排烟：墙型烟缕页面。布局与 IUILimit 成员在 UIPlumeSmoke 中，本页只给出模型。
     /// </summary>
-    public partial class UIWallSmoke : UserControl, IUILimit
+    public partial class UIWallSmoke : UIPlumeSmoke, IUILimit
     {
         public WallSmoke m_WS;
-        /// <summary>
-        /// Shows up to three decimals with no trailing zeros, so 2.5 gives "2.5" and 1.23456 gives
-        /// "1.235".
-        /// </summary>
-        string m_sRD = "0.###";
 
-        #region 构造函数
         /// <summary>
         /// 初始化接口显示（读取工程文件时使用）
         /// </summary>
-        /// <param name="ws">传入数据</param>
-        public UIWallSmoke(WallSmoke ws)
+        public UIWallSmoke(WallSmoke ws) : base(NaturalDischargeContent.WallSmoke)
         {
-            InitializeComponent();
             m_WS = ws;
             ParameterUpdata();
             ResultUpdata();
         }
+
         /// <summary>
         /// 初始化接口显示（新建系统时使用）
         /// </summary>
         /// <param name="str">系统名称</param>
         /// <param name="sFP">风机位置</param>
         /// <param name="sSR">服务区域</param>
-        public UIWallSmoke(string str, string sFP, string sSR)
+        public UIWallSmoke(string str, string sFP, string sSR) : base(NaturalDischargeContent.WallSmoke)
         {
-            InitializeComponent();
             m_WS = new WallSmoke(str);
-            // Set before display, on the newly built data object.
             m_WS.m_sFanPosition = sFP;
             m_WS.m_sServiceRegion = sSR;
             ParameterUpdata();
             ResultUpdata();
         }
+
         /// <summary>
         /// 复制数据接口
         /// </summary>
-        /// <param name="RealObject"></param>
-        /// <returns></returns>
         public WallSmoke Clone(WallSmoke RealObject)
         {
             return m_WS.Clone<WallSmoke>(RealObject);
         }
-        #endregion
 
-        #region IUILimit 成员
-        /// <summary>
-        /// 把参数传递到页面
-        /// </summary>
-        public void ParameterUpdata()
+        protected override dynamic m_cModel
         {
-            this.txtBuildingHeight.Text = m_WS.m_dBuildingHeight.ToString(m_sRD);
-            // m_sQ must match an item string exactly for a selection to show.
-            this.comBoxQ_APlaceOfFire.SelectedItem = m_WS.m_sQ;
-            // Both buttons are set so exactly one shows as checked.
-            this.radBtnHave.Checked = m_WS.m_bHaveNozzle;
-            this.radBtnNoHave.Checked = !m_WS.m_bHaveNozzle;
-            this.txtZ_FuelToSomkeHeight.Text = m_WS.m_dZ_FuelToSomkeHeight.ToString(m_sRD);
-            this.txtCp_AirConstantPressure.Text = m_WS.m_dCp_AirConstantPressure.ToString(m_sRD);
-            this.txtP0_GasDensityAtAmbientTemperature.Text = m_WS.m_dP0_GasDensityAtAmbientTemperature.ToString(m_sRD);
-            this.txtT0_AbsoluteTemperatureEnvironment.Text = m_WS.m_dT0_AbsoluteTemperatureEnvironment.ToString(m_sRD);
-            // Natural exhaust has no check dialog, so the intake and port data are edited here.
-            this.txtAo_AllAirIntakeArea.Text = m_WS.m_dAo_AllAirIntakeArea.ToString(m_sRD);
-            this.txtCv_FlowCoffExhaustPort.Text = m_WS.m_dCv_FlowCoffExhaustPort.ToString(m_sRD);
-            this.txtCo_FlowCoffAorIntake.Text = m_WS.m_dCo_FlowCoffAorIntake.ToString(m_sRD);
-            this.txtdb_FlueGasUnderSmokeExhaustPortThick.Text = m_WS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(m_sRD);
+            get { return m_WS; }
         }
-        /// <summary>
-        /// 从页面获取数据
-        /// </summary>
-        public void ParameterWrite()
-        {
-            // double.Parse uses the current culture and throws on empty or non-numeric text.
-            // Fields written before a failing parse keep their new values.
-            m_WS.m_dBuildingHeight = double.Parse(this.txtBuildingHeight.Text);
-            // The number before the first "-" in the item text is the fire size, so "3.0-设有喷淋的商场"
-            // gives 3.0. With no item selected the text is empty, IndexOf gives -1 and Substring
-            // throws.
-            m_WS.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            m_WS.m_sQ = this.comBoxQ_APlaceOfFire.Text;
-            m_WS.m_bHaveNozzle = this.radBtnHave.Checked;
-            m_WS.m_dZ_FuelToSomkeHeight = double.Parse(this.txtZ_FuelToSomkeHeight.Text);
-            m_WS.m_dCp_AirConstantPressure = double.Parse(this.txtCp_AirConstantPressure.Text);
-            m_WS.m_dP0_GasDensityAtAmbientTemperature = double.Parse(this.txtP0_GasDensityAtAmbientTemperature.Text);
-            m_WS.m_dT0_AbsoluteTemperatureEnvironment = double.Parse(this.txtT0_AbsoluteTemperatureEnvironment.Text);
-            m_WS.m_dAo_AllAirIntakeArea = double.Parse(this.txtAo_AllAirIntakeArea.Text);
-            m_WS.m_dCv_FlowCoffExhaustPort = double.Parse(this.txtCv_FlowCoffExhaustPort.Text);
-            m_WS.m_dCo_FlowCoffAorIntake = double.Parse(this.txtCo_FlowCoffAorIntake.Text);
-            m_WS.m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(this.txtdb_FlueGasUnderSmokeExhaustPortThick.Text);
-        }
-        /// <summary>
-        /// 计算结果显示在页面
-        /// </summary>
-        public void ResultUpdata()
-        {
-            // Every value is a model property, so each read recomputes from the current inputs.
-            this.txtQc_ConvectivePartOfHeatRelease.Text = m_WS.m_dQc_ConvectivePartOfHeatRelease.ToString(m_sRD);
-            this.txtHq_MinClearHeight.Text = m_WS.m_dHq_MinClearHeight.ToString(m_sRD);
-            this.txtZ1_FlameLimitHeight.Text = m_WS.m_dZ1_FlameLimitHeight.ToString(m_sRD);
-            this.txtMP_MassFlowOfTobacco.Text = m_WS.m_dMP_MassFlowOfTobacco.ToString(m_sRD);
-            this.txtTT_SmokeTemperatureDifference.Text = m_WS.m_dTT_SmokeTemperatureDifference.ToString(m_sRD);
-            this.txtT_AbsoluteTemperatureFlueGas.Text = m_WS.m_dT_AbsoluteTemperatureFlueGas.ToString(m_sRD);
-            this.txtAv_ExhaustPortSectionalArea.Text = m_WS.m_dAv_ExhaustPortSectionalArea.ToString(m_sRD);
-        }
-        #endregion
-
-        #region 事件
-        /// <summary>
-        /// 计算
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void btnCalculation_Click(object sender, EventArgs e)
-        {
-            ParameterWrite();
-            ResultUpdata();
-        }
-        /// <summary>
-        /// 烟缕模型
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void btnModel_Click(object sender, EventArgs e)
-        {
-            using (FormSmoke_Model fmodel = FormSmoke_Model.FormOpen(ScSystem.NaturalDischargeContent.WallSmoke))
-            {
-                fmodel.ShowDialog();
-            }
-        }
-        #endregion
     }
 }
