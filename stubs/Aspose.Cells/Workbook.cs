@@ -49,7 +49,7 @@ namespace Aspose.Cells
         /// <summary>
         /// Adds a new default style and returns its index.
         /// </summary>
-        public new int Add()
+        public int Add()
         {
             base.Add(new Style());
             return Count - 1;
