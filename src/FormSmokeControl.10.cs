@@ -489,6 +489,11 @@ namespace SmokeControl
             // UIProject page is built each time the root is selected.
             if (e.Node.Parent == null  && e.Node.Text == m_cScProject.m_sProjectName)
             {
+                // The page it replaces is released with its window handles.
+                if (pj != null)
+                {
+                    pj.Dispose();
+                }
                 pj = new UIProject(m_cScProject);
                 // Lets the project page send events back to this form through EventAccept.
                 pj.SendEvent += new UIProject.SendDele(EventAccept);
@@ -746,9 +751,12 @@ namespace SmokeControl
             DialogResult dr = MessageBox.Show("是否保存当前工程？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
             if (dr == DialogResult.Yes)
             {
-                // If the Save As dialog is cancelled, nothing is saved and the project is still
-                // reset below.
+                // If the Save As dialog is cancelled or the save fails, the project is kept.
                 另存为ToolStripMenuItem_Click(sender, e);
+                if (m_sProjectValue != StringProject(m_cScProject))
+                {
+                    return;
+                }
             }
             else if (dr == DialogResult.Cancel)
             {
@@ -767,11 +775,16 @@ namespace SmokeControl
             // differ.
             if (m_sProjectValue != StringProject(m_cScProject))
             {
-                // Only Yes has an effect here. No and Cancel both go on to the open dialog.
+                // No goes on to the open dialog. Cancel, or a save that did not happen, keeps
+                // the current project.
                 DialogResult dr = MessageBox.Show("是否保存当前工程？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
                 if (dr == DialogResult.Yes)
                 {
                     保存ToolStripMenuItem_Click(sender, e);
+                }
+                if (dr == DialogResult.Cancel || m_sProjectValue != StringProject(m_cScProject) && dr == DialogResult.Yes)
+                {
+                    return;
                 }
             }
 
@@ -782,11 +795,13 @@ namespace SmokeControl
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // If the open dialog is cancelled, the current project stays loaded.
-                XmlRead(openFileDialog.FileName);
+                if (XmlRead(openFileDialog.FileName))
+                {
+                    // Takes a new snapshot so the loaded state counts as unchanged for the next
+                    // prompt; a project kept open keeps its old snapshot.
+                    m_sProjectValue = StringProject(m_cScProject);
+                }
             }
-
-            // Takes a new snapshot so the loaded state counts as unchanged for the next prompt.
-            m_sProjectValue = StringProject(m_cScProject);
 
             // Selects the first root node, which fires AfterSelect and shows its page. The loop
             // only ever runs once and does nothing when the tree is empty.
@@ -810,6 +825,7 @@ namespace SmokeControl
                 if (XmlWrite(m_cScProject.m_sPath))
                 {
                     MessageBox.Show("保存成功!");
+                    m_sProjectValue = StringProject(m_cScProject);
                 }
                 else
                 {
@@ -820,9 +836,6 @@ namespace SmokeControl
             {
                 另存为ToolStripMenuItem_Click(sender, e);
             }
-
-            // The snapshot is refreshed after every save attempt, whatever XmlWrite returned.
-            m_sProjectValue = StringProject(m_cScProject);
         }
 
         private void 另存为ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -843,12 +856,10 @@ namespace SmokeControl
                 else
                 {
                     MessageBox.Show("保存成功!");
+                    // Only a completed save counts as saved for the change check.
+                    m_sProjectValue = StringProject(m_cScProject);
                 }
             }
-
-            // Also runs when the dialog is cancelled, so the current state then counts as saved
-            // for the change check.
-            m_sProjectValue = StringProject(m_cScProject);
         }
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using SmokeControl.MechanicalSmokeGuardAgainst;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Data.Common;
@@ -28,12 +29,6 @@ namespace SmokeControl
             {
                 XmlDocument doc = new XmlDocument();
 
-                // The existing file is removed before the calculations run and before anything is
-                // written. The new file only appears when doc.Save succeeds at the end.
-                if (File.Exists(sPath))
-                {
-                    File.Delete(sPath);
-                }
                 // The project path is set before the calculation runs, so the calculation handler
                 // sees the path being saved to rather than the previous one.
                 m_cScProject.m_sPath = sPath;
@@ -127,12 +122,11 @@ namespace SmokeControl
                             XmlElement xmlelemCD = doc.CreateElement("door");
                             xmlelemCD.SetAttribute("sDT", cDoor.m_sDoorType);       //门种类 m_sDoorType                   
                             xmlelemCD.SetAttribute("sODM", cDoor.m_sOpenDoorMode);    //开门形式/常开 m_sOpenDoorMode      
-                            // Numbers are written with ToString() under the current culture. A
-                            // reader must parse them with the same culture, or decimal separators
-                            // may not round-trip.
-                            xmlelemCD.SetAttribute("dDH", cDoor.m_dDoorHeight.ToString());    //门高 m_dDoorHeight                 
-                            xmlelemCD.SetAttribute("dDW", cDoor.m_dDoorWidth.ToString());     //门宽 m_dDoorWidth                  
-                            xmlelemCD.SetAttribute("dDSW", cDoor.m_dDoorSeamWidth.ToString());  //门缝宽度  m_dDoorSeamWidth      
+                            // Numbers are written in the invariant culture, so the file reads
+                            // back the same on a machine with another decimal separator.
+                            xmlelemCD.SetAttribute("dDH", cDoor.m_dDoorHeight.ToString(CultureInfo.InvariantCulture));    //门高 m_dDoorHeight                 
+                            xmlelemCD.SetAttribute("dDW", cDoor.m_dDoorWidth.ToString(CultureInfo.InvariantCulture));     //门宽 m_dDoorWidth                  
+                            xmlelemCD.SetAttribute("dDSW", cDoor.m_dDoorSeamWidth.ToString(CultureInfo.InvariantCulture));  //门缝宽度  m_dDoorSeamWidth      
                             xmlelemCD.SetAttribute("nN", cDoor.m_nNumber.ToString());             //门数量 m_nNumber
 
                             // Doors keep their list order in the file, so reloading in document
@@ -142,18 +136,18 @@ namespace SmokeControl
 
                         // These attributes include calculated results, which hold the values
                         // produced by the calculation run at the start of this method.
-                        xmlelemCAC.SetAttribute("dPD", cAC.m_dPressureDifference.ToString());       //防火分区余压值 m_dPressureDifference
-                        xmlelemCAC.SetAttribute("dn", cAC.m_dn_Index.ToString());                   //阻火安全指数 m_dn_Index
+                        xmlelemCAC.SetAttribute("dPD", cAC.m_dPressureDifference.ToString(CultureInfo.InvariantCulture));       //防火分区余压值 m_dPressureDifference
+                        xmlelemCAC.SetAttribute("dn", cAC.m_dn_Index.ToString(CultureInfo.InvariantCulture));                   //阻火安全指数 m_dn_Index
                         xmlelemCAC.SetAttribute("nN1", cAC.m_nN1_VentilationLeakageDoorNum.ToString());  //防火门漏风量 m_nN1_VentilationLeakageDoorNum       
-                        xmlelemCAC.SetAttribute("dV", cAC.m_dV_DoorwayAvgWindSpeed.ToString());      //门洞平均风速 m_dV_DoorwayAvgWindSpeed
+                        xmlelemCAC.SetAttribute("dV", cAC.m_dV_DoorwayAvgWindSpeed.ToString(CultureInfo.InvariantCulture));      //门洞平均风速 m_dV_DoorwayAvgWindSpeed
                         xmlelemCAC.SetAttribute("nN2", cAC.m_nN2_OperDoorNumber.ToString());      //开启门个数 m_nN2_OperDoorNumber
-                        xmlelemCAC.SetAttribute("dAF", cAC.m_dAF_EachLayerWindSupplyValve.ToString());  //各层送风阀容量 m_dAF_EachLayerWindSupplyValve
+                        xmlelemCAC.SetAttribute("dAF", cAC.m_dAF_EachLayerWindSupplyValve.ToString(CultureInfo.InvariantCulture));  //各层送风阀容量 m_dAF_EachLayerWindSupplyValve
                         xmlelemCAC.SetAttribute("nN3", cAC.m_nN3_VentilationLeakagValveNumber.ToString());    //各层送风阀漏风量 m_nN3_VentilationLeakagValveNumber           
-                        xmlelemCAC.SetAttribute("dCSDWS", cAC.m_dCompressionSupplyDuctWindSpeed.ToString());  // 抗压送风机的送风系统防火阀的风速 m_dCompressionSupplyDuctWindSpeed                                          
-                        xmlelemCAC.SetAttribute("dCSTWS", cAC.m_dCompressionSupplyTuyereWindSpeed.ToString());     //抗压送风机送风口有效面积的风速    m_dCompressionSupplyTuyereWindSpeed
-                        xmlelemCAC.SetAttribute("dCSTC", cAC.m_dCompressionSupplyTuyereCoefficient.ToString());   //抗压送风机送风口有效面积系数                   m_dCompressionSupplyTuyereCoefficient
+                        xmlelemCAC.SetAttribute("dCSDWS", cAC.m_dCompressionSupplyDuctWindSpeed.ToString(CultureInfo.InvariantCulture));  // 抗压送风机的送风系统防火阀的风速 m_dCompressionSupplyDuctWindSpeed                                          
+                        xmlelemCAC.SetAttribute("dCSTWS", cAC.m_dCompressionSupplyTuyereWindSpeed.ToString(CultureInfo.InvariantCulture));     //抗压送风机送风口有效面积的风速    m_dCompressionSupplyTuyereWindSpeed
+                        xmlelemCAC.SetAttribute("dCSTC", cAC.m_dCompressionSupplyTuyereCoefficient.ToString(CultureInfo.InvariantCulture));   //抗压送风机送风口有效面积系数                   m_dCompressionSupplyTuyereCoefficient
                         xmlelemCAC.SetAttribute("nCF", cAC.m_nCalculationFormula.ToString());                     //计算公式 m_nCalculationFormula
-                        xmlelemCAC.SetAttribute("dQTV", cAC.m_dQueryTableValue.ToString());                     //查表值 m_dQueryTableValue
+                        xmlelemCAC.SetAttribute("dQTV", cAC.m_dQueryTableValue.ToString(CultureInfo.InvariantCulture));                     //查表值 m_dQueryTableValue
                         xmlelemAC.AppendChild(xmlelemCAC);
                     }
 
@@ -192,26 +186,26 @@ namespace SmokeControl
                             XmlElement xmlelemCD = doc.CreateElement("door");
                             xmlelemCD.SetAttribute("sDT", cDoor.m_sDoorType);       //门种类 m_sDoorType                   
                             xmlelemCD.SetAttribute("sODM", cDoor.m_sOpenDoorMode);    //开门形式/常开 m_sOpenDoorMode      
-                            xmlelemCD.SetAttribute("dDH", cDoor.m_dDoorHeight.ToString());    //门高 m_dDoorHeight                 
-                            xmlelemCD.SetAttribute("dDW", cDoor.m_dDoorWidth.ToString());     //门宽 m_dDoorWidth                  
-                            xmlelemCD.SetAttribute("dDSW", cDoor.m_dDoorSeamWidth.ToString());  //门缝宽度  m_dDoorSeamWidth      
+                            xmlelemCD.SetAttribute("dDH", cDoor.m_dDoorHeight.ToString(CultureInfo.InvariantCulture));    //门高 m_dDoorHeight                 
+                            xmlelemCD.SetAttribute("dDW", cDoor.m_dDoorWidth.ToString(CultureInfo.InvariantCulture));     //门宽 m_dDoorWidth                  
+                            xmlelemCD.SetAttribute("dDSW", cDoor.m_dDoorSeamWidth.ToString(CultureInfo.InvariantCulture));  //门缝宽度  m_dDoorSeamWidth      
                             xmlelemCD.SetAttribute("nN", cDoor.m_nNumber.ToString());             //门数量 m_nNumber
                             
                             xmlelemCSPS.AppendChild(xmlelemCD);   // 写入CD元素中
                         }
 
-                        xmlelemCSPS.SetAttribute("dPD", cSPS.m_dPressureDifference.ToString());       //防火分区余压值 m_dPressureDifference
-                        xmlelemCSPS.SetAttribute("dn", cSPS.m_dn_Index.ToString());                   //阻火安全指数 m_dn_Index
+                        xmlelemCSPS.SetAttribute("dPD", cSPS.m_dPressureDifference.ToString(CultureInfo.InvariantCulture));       //防火分区余压值 m_dPressureDifference
+                        xmlelemCSPS.SetAttribute("dn", cSPS.m_dn_Index.ToString(CultureInfo.InvariantCulture));                   //阻火安全指数 m_dn_Index
                         xmlelemCSPS.SetAttribute("nN1", cSPS.m_nN1_VentilationLeakageDoorNum.ToString());  //防火门漏风量 m_nN1_VentilationLeakageDoorNum       
-                        xmlelemCSPS.SetAttribute("dV", cSPS.m_dV_DoorwayAvgWindSpeed.ToString());      //门洞平均风速 m_dV_DoorwayAvgWindSpeed
+                        xmlelemCSPS.SetAttribute("dV", cSPS.m_dV_DoorwayAvgWindSpeed.ToString(CultureInfo.InvariantCulture));      //门洞平均风速 m_dV_DoorwayAvgWindSpeed
                         xmlelemCSPS.SetAttribute("nN2", cSPS.m_nN2_OperDoorNumber.ToString());      //开启门个数 m_nN2_OperDoorNumber
-                        xmlelemCSPS.SetAttribute("dAF", cSPS.m_dAF_EachLayerWindSupplyValve.ToString());  //各层送风阀容量 m_dAF_EachLayerWindSupplyValve
+                        xmlelemCSPS.SetAttribute("dAF", cSPS.m_dAF_EachLayerWindSupplyValve.ToString(CultureInfo.InvariantCulture));  //各层送风阀容量 m_dAF_EachLayerWindSupplyValve
                         xmlelemCSPS.SetAttribute("nN3", cSPS.m_nN3_VentilationLeakagValveNumber.ToString());    //各层送风阀漏风量 m_nN3_VentilationLeakagValveNumber           
-                        xmlelemCSPS.SetAttribute("dCSDWS", cSPS.m_dCompressionSupplyDuctWindSpeed.ToString());  // 抗压送风机的送风系统防火阀的风速 m_dCompressionSupplyDuctWindSpeed                                          
-                        xmlelemCSPS.SetAttribute("dCSTWS", cSPS.m_dCompressionSupplyTuyereWindSpeed.ToString());     //抗压送风机送风口有效面积的风速    m_dCompressionSupplyTuyereWindSpeed
-                        xmlelemCSPS.SetAttribute("dCSTC", cSPS.m_dCompressionSupplyTuyereCoefficient.ToString());   //抗压送风机送风口有效面积系数                   m_dCompressionSupplyTuyereCoefficient
+                        xmlelemCSPS.SetAttribute("dCSDWS", cSPS.m_dCompressionSupplyDuctWindSpeed.ToString(CultureInfo.InvariantCulture));  // 抗压送风机的送风系统防火阀的风速 m_dCompressionSupplyDuctWindSpeed                                          
+                        xmlelemCSPS.SetAttribute("dCSTWS", cSPS.m_dCompressionSupplyTuyereWindSpeed.ToString(CultureInfo.InvariantCulture));     //抗压送风机送风口有效面积的风速    m_dCompressionSupplyTuyereWindSpeed
+                        xmlelemCSPS.SetAttribute("dCSTC", cSPS.m_dCompressionSupplyTuyereCoefficient.ToString(CultureInfo.InvariantCulture));   //抗压送风机送风口有效面积系数                   m_dCompressionSupplyTuyereCoefficient
                         xmlelemCSPS.SetAttribute("nCF", cSPS.m_nCalculationFormula.ToString());                     //计算公式 m_nCalculationFormula
-                        xmlelemCSPS.SetAttribute("dQTV", cSPS.m_dQueryTableValue.ToString());                       //查表值 m_dQueryTableValue
+                        xmlelemCSPS.SetAttribute("dQTV", cSPS.m_dQueryTableValue.ToString(CultureInfo.InvariantCulture));                       //查表值 m_dQueryTableValue
 
 
                         xmlelemSPS.AppendChild(xmlelemCSPS);
@@ -244,12 +238,12 @@ namespace SmokeControl
                         xmlelemCES.SetAttribute("bODM", cES.m_bOpenDoorMode.ToString());
                         xmlelemCES.SetAttribute("bC1", cES.m_bC1_ElevatorDoorDevice.ToString());
                         xmlelemCES.SetAttribute("bC2", cES.m_bC2_EnclosureWall.ToString());
-                        xmlelemCES.SetAttribute("dEDH", cES.m_dElevatorDoorHeight.ToString());
-                        xmlelemCES.SetAttribute("dEDW", cES.m_dElevatorDoorWidth.ToString());
-                        xmlelemCES.SetAttribute("dF4", cES.m_dF4_ElevatorShaftAirSupplyCoff.ToString());
+                        xmlelemCES.SetAttribute("dEDH", cES.m_dElevatorDoorHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCES.SetAttribute("dEDW", cES.m_dElevatorDoorWidth.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCES.SetAttribute("dF4", cES.m_dF4_ElevatorShaftAirSupplyCoff.ToString(CultureInfo.InvariantCulture));
                         xmlelemCES.SetAttribute("nd4", cES.m_nd4_OpenElevatorDoorTotal.ToString());
-                        xmlelemCES.SetAttribute("da4", cES.m_da4_ElevatorShaftEnclosureWallArea.ToString());
-                        xmlelemCES.SetAttribute("dA4", cES.m_dA4_ElevatorShaftACArea.ToString());
+                        xmlelemCES.SetAttribute("da4", cES.m_da4_ElevatorShaftEnclosureWallArea.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCES.SetAttribute("dA4", cES.m_dA4_ElevatorShaftACArea.ToString(CultureInfo.InvariantCulture));
 
                         xmlelemES.AppendChild(xmlelemCES);
                     }
@@ -270,8 +264,8 @@ namespace SmokeControl
                         xmlelemCRL.SetAttribute("sName", cRL.m_sSysName);
                         xmlelemCRL.SetAttribute("sFP", cRL.m_sFanPosition);
                         xmlelemCRL.SetAttribute("sSR", cRL.m_sServiceRegion);
-                        xmlelemCRL.SetAttribute("dRL", cRL.m_dRefugeLayer.ToString());
-                        xmlelemCRL.SetAttribute("dPSMAS", cRL.m_dPerSquareMeterAirSupply.ToString());
+                        xmlelemCRL.SetAttribute("dRL", cRL.m_dRefugeLayer.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCRL.SetAttribute("dPSMAS", cRL.m_dPerSquareMeterAirSupply.ToString(CultureInfo.InvariantCulture));
                         
 
                         xmlelemRL.AppendChild(xmlelemCRL);
@@ -309,8 +303,8 @@ namespace SmokeControl
                         xmlelemCUG.SetAttribute("sName", cUG.m_sSysName);
                         xmlelemCUG.SetAttribute("sFP", cUG.m_sFanPosition);
                         xmlelemCUG.SetAttribute("sSR", cUG.m_sServiceRegion);
-                        xmlelemCUG.SetAttribute("dS", cUG.m_dS_UndergroundGarageArea.ToString());
-                        xmlelemCUG.SetAttribute("dH", cUG.m_dH_UndergroundGarageHeight.ToString());
+                        xmlelemCUG.SetAttribute("dS", cUG.m_dS_UndergroundGarageArea.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCUG.SetAttribute("dH", cUG.m_dH_UndergroundGarageHeight.ToString(CultureInfo.InvariantCulture));
                         // The air-change count is written as an integer's ToString().
                         xmlelemCUG.SetAttribute("nn", cUG.m_nn_AirChangeTimes.ToString());
                      
@@ -332,7 +326,7 @@ namespace SmokeControl
                         xmlelemCA.SetAttribute("sName", cA.m_sSysName);
                         xmlelemCA.SetAttribute("sFP", cA.m_sFanPosition);
                         xmlelemCA.SetAttribute("sSR", cA.m_sServiceRegion);
-                        xmlelemCA.SetAttribute("dVo", cA.m_dVo_AtriumVolume.ToString());
+                        xmlelemCA.SetAttribute("dVo", cA.m_dVo_AtriumVolume.ToString(CultureInfo.InvariantCulture));
                         xmlelemCA.SetAttribute("nn", cA.m_nn_AirChangeTimes.ToString());
                      
                         xmlelemA.AppendChild(xmlelemCA);
@@ -357,8 +351,8 @@ namespace SmokeControl
                         // This value is written with ToString() like the other fields, so its text
                         // form depends on its declared type.
                         xmlelemCCW.SetAttribute("bSCZN", cCW.m_bSmokeControlZoneNumber.ToString());
-                        xmlelemCCW.SetAttribute("dVu", cCW.m_dVu_SmokeEmissionPerUnitArea.ToString());
-                        xmlelemCCW.SetAttribute("dS", cCW.m_dS_MaxSmokeControlZoneArea.ToString());
+                        xmlelemCCW.SetAttribute("dVu", cCW.m_dVu_SmokeEmissionPerUnitArea.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCCW.SetAttribute("dS", cCW.m_dS_MaxSmokeControlZoneArea.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemCW.AppendChild(xmlelemCCW);
                     }
@@ -382,20 +376,20 @@ namespace SmokeControl
                         xmlelemCAS.SetAttribute("sName", cAS.m_sSysName);
                         xmlelemCAS.SetAttribute("sFP", cAS.m_sFanPosition);
                         xmlelemCAS.SetAttribute("sSR", cAS.m_sServiceRegion);
-                        xmlelemCAS.SetAttribute("dBH", cAS.m_dBuildingHeight.ToString());
-                        xmlelemCAS.SetAttribute("dQ", cAS.m_dQ_APlaceOfFire.ToString());
+                        xmlelemCAS.SetAttribute("dBH", cAS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dQ", cAS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
                         // ToString() is called on sQ as on the numeric fields. If sQ were null,
                         // this would throw and the whole save would return false.
                         xmlelemCAS.SetAttribute("sQ", cAS.m_sQ.ToString());
                         xmlelemCAS.SetAttribute("bHN", cAS.m_bHaveNozzle.ToString());
-                        xmlelemCAS.SetAttribute("dZ", cAS.m_dZ_FuelToSomkeHeight.ToString());
-                        xmlelemCAS.SetAttribute("dCp", cAS.m_dCp_AirConstantPressure.ToString());
-                        xmlelemCAS.SetAttribute("dP0", cAS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlelemCAS.SetAttribute("dT0", cAS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlelemCAS.SetAttribute("dP", cAS.m_dP_DimensionlessCoff.ToString());
-                        xmlelemCAS.SetAttribute("ddb", cAS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
-                        xmlelemCAS.SetAttribute("da", cAS.m_da_SmokeExhaustPortLength.ToString());
-                        xmlelemCAS.SetAttribute("db1", cAS.m_db1_SmokeExhaustPortWidth.ToString());
+                        xmlelemCAS.SetAttribute("dZ", cAS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dCp", cAS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dP0", cAS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dT0", cAS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dP", cAS.m_dP_DimensionlessCoff.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("ddb", cAS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("da", cAS.m_da_SmokeExhaustPortLength.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("db1", cAS.m_db1_SmokeExhaustPortWidth.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemAS.AppendChild(xmlelemCAS);
                     }
@@ -416,25 +410,25 @@ namespace SmokeControl
                         xmlCBS.SetAttribute("sName", cBS.m_sSysName);
                         xmlCBS.SetAttribute("sFP", cBS.m_sFanPosition);
                         xmlCBS.SetAttribute("sSR", cBS.m_sServiceRegion);
-                        xmlCBS.SetAttribute("dBH", cBS.m_dBuildingHeight.ToString());
-                        xmlCBS.SetAttribute("dQ", cBS.m_dQ_APlaceOfFire.ToString());
+                        xmlCBS.SetAttribute("dBH", cBS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dQ", cBS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
                         xmlCBS.SetAttribute("sQ", cBS.m_sQ.ToString());
                         xmlCBS.SetAttribute("bHN", cBS.m_bHaveNozzle.ToString());
                         // Balcony plumes write their own geometry (dH1, dZb, dw, db) in place of
                         // the dZ used by axisymmetric, wall and corner plumes.
-                        xmlCBS.SetAttribute("dH1", cBS.m_dH1_FuelToBalconyHeight.ToString());
-                        xmlCBS.SetAttribute("dZb", cBS.m_dZb_AboveBalconyHeight.ToString());
-                        xmlCBS.SetAttribute("dw", cBS.m_dw_FireSourceRegionOpeningWidth.ToString());
+                        xmlCBS.SetAttribute("dH1", cBS.m_dH1_FuelToBalconyHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dZb", cBS.m_dZb_AboveBalconyHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dw", cBS.m_dw_FireSourceRegionOpeningWidth.ToString(CultureInfo.InvariantCulture));
                         // The key "db" belongs to the balcony opening distance and is separate
                         // from "db1", the exhaust-port width. The two keys must not be merged.
-                        xmlCBS.SetAttribute("db", cBS.m_db_OpeningToBalconyDist.ToString());                        
-                        xmlCBS.SetAttribute("dCp", cBS.m_dCp_AirConstantPressure.ToString());
-                        xmlCBS.SetAttribute("dP0", cBS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlCBS.SetAttribute("dT0", cBS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCBS.SetAttribute("dP", cBS.m_dP_DimensionlessCoff.ToString());
-                        xmlCBS.SetAttribute("ddb", cBS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
-                        xmlCBS.SetAttribute("da", cBS.m_da_SmokeExhaustPortLength.ToString());
-                        xmlCBS.SetAttribute("db1", cBS.m_db1_SmokeExhaustPortWidth.ToString());
+                        xmlCBS.SetAttribute("db", cBS.m_db_OpeningToBalconyDist.ToString(CultureInfo.InvariantCulture));                        
+                        xmlCBS.SetAttribute("dCp", cBS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dP0", cBS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dT0", cBS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dP", cBS.m_dP_DimensionlessCoff.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("ddb", cBS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("da", cBS.m_da_SmokeExhaustPortLength.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("db1", cBS.m_db1_SmokeExhaustPortWidth.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemBS.AppendChild(xmlCBS);
                     }
@@ -454,22 +448,22 @@ namespace SmokeControl
                         xmlCWS.SetAttribute("sName", cWS.m_sSysName);
                         xmlCWS.SetAttribute("sFP", cWS.m_sFanPosition);
                         xmlCWS.SetAttribute("sSR", cWS.m_sServiceRegion);
-                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString());
-                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString());
+                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
                         xmlCWS.SetAttribute("sQ", cWS.m_sQ.ToString());
                         xmlCWS.SetAttribute("bHN", cWS.m_bHaveNozzle.ToString());
                         // Window plumes write opening area, height and top-to-smoke height in
                         // place of dZ.
-                        xmlCWS.SetAttribute("dAw", cWS.m_dAw_WindowOpeningArea.ToString());
-                        xmlCWS.SetAttribute("dHw", cWS.m_dHw_WindowOpeningHeight.ToString());
-                        xmlCWS.SetAttribute("dZw", cWS.m_dZw_OpeningTopToSmokeHeight.ToString());                        
-                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString());
-                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCWS.SetAttribute("dP", cWS.m_dP_DimensionlessCoff.ToString());
-                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
-                        xmlCWS.SetAttribute("da", cWS.m_da_SmokeExhaustPortLength.ToString());
-                        xmlCWS.SetAttribute("db1", cWS.m_db1_SmokeExhaustPortWidth.ToString());
+                        xmlCWS.SetAttribute("dAw", cWS.m_dAw_WindowOpeningArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dHw", cWS.m_dHw_WindowOpeningHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dZw", cWS.m_dZw_OpeningTopToSmokeHeight.ToString(CultureInfo.InvariantCulture));                        
+                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP", cWS.m_dP_DimensionlessCoff.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("da", cWS.m_da_SmokeExhaustPortLength.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("db1", cWS.m_db1_SmokeExhaustPortWidth.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemWS.AppendChild(xmlCWS);
                     }
@@ -491,18 +485,18 @@ namespace SmokeControl
                         xmlCWS.SetAttribute("sName", cWS.m_sSysName);
                         xmlCWS.SetAttribute("sFP", cWS.m_sFanPosition);
                         xmlCWS.SetAttribute("sSR", cWS.m_sServiceRegion);
-                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString());
-                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString());
+                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
                         xmlCWS.SetAttribute("sQ", cWS.m_sQ.ToString());
                         xmlCWS.SetAttribute("bHN", cWS.m_bHaveNozzle.ToString());
-                        xmlCWS.SetAttribute("dZ", cWS.m_dZ_FuelToSomkeHeight.ToString());                        
-                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString());
-                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCWS.SetAttribute("dP", cWS.m_dP_DimensionlessCoff.ToString());
-                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
-                        xmlCWS.SetAttribute("da", cWS.m_da_SmokeExhaustPortLength.ToString());
-                        xmlCWS.SetAttribute("db1", cWS.m_db1_SmokeExhaustPortWidth.ToString());
+                        xmlCWS.SetAttribute("dZ", cWS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));                        
+                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP", cWS.m_dP_DimensionlessCoff.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("da", cWS.m_da_SmokeExhaustPortLength.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("db1", cWS.m_db1_SmokeExhaustPortWidth.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemWS.AppendChild(xmlCWS);
                     }
@@ -522,18 +516,18 @@ namespace SmokeControl
                         xmlCCS.SetAttribute("sName", cCS.m_sSysName);
                         xmlCCS.SetAttribute("sFP", cCS.m_sFanPosition);
                         xmlCCS.SetAttribute("sSR", cCS.m_sServiceRegion);
-                        xmlCCS.SetAttribute("dBH", cCS.m_dBuildingHeight.ToString());
-                        xmlCCS.SetAttribute("dQ", cCS.m_dQ_APlaceOfFire.ToString());
+                        xmlCCS.SetAttribute("dBH", cCS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dQ", cCS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
                         xmlCCS.SetAttribute("sQ", cCS.m_sQ.ToString());
                         xmlCCS.SetAttribute("bHN", cCS.m_bHaveNozzle.ToString());
-                        xmlCCS.SetAttribute("dZ", cCS.m_dZ_FuelToSomkeHeight.ToString());                        
-                        xmlCCS.SetAttribute("dCp", cCS.m_dCp_AirConstantPressure.ToString());
-                        xmlCCS.SetAttribute("dP0", cCS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlCCS.SetAttribute("dT0", cCS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCCS.SetAttribute("dP", cCS.m_dP_DimensionlessCoff.ToString());
-                        xmlCCS.SetAttribute("ddb", cCS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
-                        xmlCCS.SetAttribute("da", cCS.m_da_SmokeExhaustPortLength.ToString());
-                        xmlCCS.SetAttribute("db1", cCS.m_db1_SmokeExhaustPortWidth.ToString());
+                        xmlCCS.SetAttribute("dZ", cCS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));                        
+                        xmlCCS.SetAttribute("dCp", cCS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dP0", cCS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dT0", cCS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dP", cCS.m_dP_DimensionlessCoff.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("ddb", cCS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("da", cCS.m_da_SmokeExhaustPortLength.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("db1", cCS.m_db1_SmokeExhaustPortWidth.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemCS.AppendChild(xmlCCS);
                     }
@@ -569,21 +563,21 @@ namespace SmokeControl
                         xmlelemCAS.SetAttribute("sName", cAS.m_sSysName);
                         xmlelemCAS.SetAttribute("sFP", cAS.m_sFanPosition);
                         xmlelemCAS.SetAttribute("sSR", cAS.m_sServiceRegion);
-                        xmlelemCAS.SetAttribute("dBH", cAS.m_dBuildingHeight.ToString());
-                        xmlelemCAS.SetAttribute("dQ", cAS.m_dQ_APlaceOfFire.ToString());
+                        xmlelemCAS.SetAttribute("dBH", cAS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dQ", cAS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
 
                         xmlelemCAS.SetAttribute("sQ", cAS.m_sQ.ToString());
                         xmlelemCAS.SetAttribute("bHN", cAS.m_bHaveNozzle.ToString());
-                        xmlelemCAS.SetAttribute("dZ", cAS.m_dZ_FuelToSomkeHeight.ToString());
-                        xmlelemCAS.SetAttribute("dCp", cAS.m_dCp_AirConstantPressure.ToString());
-                        xmlelemCAS.SetAttribute("dP0", cAS.m_dP0_GasDensityAtAmbientTemperature.ToString());
+                        xmlelemCAS.SetAttribute("dZ", cAS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dCp", cAS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dP0", cAS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
 
-                        xmlelemCAS.SetAttribute("dT0", cAS.m_dT0_AbsoluteTemperatureEnvironment.ToString());                        
+                        xmlelemCAS.SetAttribute("dT0", cAS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));                        
                         // dAo, dCv and dCo appear only in natural-exhaust entries.
-                        xmlelemCAS.SetAttribute("dAo", cAS.m_dAo_AllAirIntakeArea.ToString());
-                        xmlelemCAS.SetAttribute("dCv", cAS.m_dCv_FlowCoffExhaustPort.ToString());
-                        xmlelemCAS.SetAttribute("dCo", cAS.m_dCo_FlowCoffAorIntake.ToString());
-                        xmlelemCAS.SetAttribute("ddb", cAS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
+                        xmlelemCAS.SetAttribute("dAo", cAS.m_dAo_AllAirIntakeArea.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dCv", cAS.m_dCv_FlowCoffExhaustPort.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("dCo", cAS.m_dCo_FlowCoffAorIntake.ToString(CultureInfo.InvariantCulture));
+                        xmlelemCAS.SetAttribute("ddb", cAS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
 
                      
                         xmlelemAS.AppendChild(xmlelemCAS);
@@ -606,25 +600,25 @@ namespace SmokeControl
                         xmlCBS.SetAttribute("sName", cBS.m_sSysName);
                         xmlCBS.SetAttribute("sFP", cBS.m_sFanPosition);
                         xmlCBS.SetAttribute("sSR", cBS.m_sServiceRegion);
-                        xmlCBS.SetAttribute("dBH", cBS.m_dBuildingHeight.ToString());
-                        xmlCBS.SetAttribute("dQ", cBS.m_dQ_APlaceOfFire.ToString());
+                        xmlCBS.SetAttribute("dBH", cBS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dQ", cBS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
 
                         xmlCBS.SetAttribute("sQ", cBS.m_sQ.ToString());
                         xmlCBS.SetAttribute("bHN", cBS.m_bHaveNozzle.ToString());
                         // Natural balcony entries keep the same geometry keys as the mechanical
                         // balcony entries.
-                        xmlCBS.SetAttribute("dH1", cBS.m_dH1_FuelToBalconyHeight.ToString());
-                        xmlCBS.SetAttribute("dZb", cBS.m_dZb_AboveBalconyHeight.ToString());
-                        xmlCBS.SetAttribute("dw", cBS.m_dw_FireSourceRegionOpeningWidth.ToString());
-                        xmlCBS.SetAttribute("db", cBS.m_db_OpeningToBalconyDist.ToString());
-                        xmlCBS.SetAttribute("dCp", cBS.m_dCp_AirConstantPressure.ToString());
-                        xmlCBS.SetAttribute("dP0", cBS.m_dP0_GasDensityAtAmbientTemperature.ToString());
+                        xmlCBS.SetAttribute("dH1", cBS.m_dH1_FuelToBalconyHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dZb", cBS.m_dZb_AboveBalconyHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dw", cBS.m_dw_FireSourceRegionOpeningWidth.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("db", cBS.m_db_OpeningToBalconyDist.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dCp", cBS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dP0", cBS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
 
-                        xmlCBS.SetAttribute("dT0", cBS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCBS.SetAttribute("dAo", cBS.m_dAo_AllAirIntakeArea.ToString());
-                        xmlCBS.SetAttribute("dCv", cBS.m_dCv_FlowCoffExhaustPort.ToString());
-                        xmlCBS.SetAttribute("dCo", cBS.m_dCo_FlowCoffAorIntake.ToString());
-                        xmlCBS.SetAttribute("ddb", cBS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
+                        xmlCBS.SetAttribute("dT0", cBS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dAo", cBS.m_dAo_AllAirIntakeArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dCv", cBS.m_dCv_FlowCoffExhaustPort.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("dCo", cBS.m_dCo_FlowCoffAorIntake.ToString(CultureInfo.InvariantCulture));
+                        xmlCBS.SetAttribute("ddb", cBS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemBS.AppendChild(xmlCBS);
                     }
@@ -644,24 +638,24 @@ namespace SmokeControl
                         xmlCWS.SetAttribute("sName", cWS.m_sSysName);
                         xmlCWS.SetAttribute("sFP", cWS.m_sFanPosition);
                         xmlCWS.SetAttribute("sSR", cWS.m_sServiceRegion);
-                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString());
-                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString());
+                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
 
                         xmlCWS.SetAttribute("sQ", cWS.m_sQ.ToString());
                         xmlCWS.SetAttribute("bHN", cWS.m_bHaveNozzle.ToString());
                         // Natural window entries keep the window geometry keys used by the
                         // mechanical window entries.
-                        xmlCWS.SetAttribute("dAw", cWS.m_dAw_WindowOpeningArea.ToString());
-                        xmlCWS.SetAttribute("dHw", cWS.m_dHw_WindowOpeningHeight.ToString());
-                        xmlCWS.SetAttribute("dZw", cWS.m_dZw_OpeningTopToSmokeHeight.ToString());
-                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString());
-                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString());
+                        xmlCWS.SetAttribute("dAw", cWS.m_dAw_WindowOpeningArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dHw", cWS.m_dHw_WindowOpeningHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dZw", cWS.m_dZw_OpeningTopToSmokeHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
 
-                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCWS.SetAttribute("dAo", cWS.m_dAo_AllAirIntakeArea.ToString());
-                        xmlCWS.SetAttribute("dCv", cWS.m_dCv_FlowCoffExhaustPort.ToString());
-                        xmlCWS.SetAttribute("dCo", cWS.m_dCo_FlowCoffAorIntake.ToString());
-                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
+                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dAo", cWS.m_dAo_AllAirIntakeArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCv", cWS.m_dCv_FlowCoffExhaustPort.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCo", cWS.m_dCo_FlowCoffAorIntake.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
 
 
                         xmlelemWS.AppendChild(xmlCWS);
@@ -682,22 +676,22 @@ namespace SmokeControl
                         xmlCWS.SetAttribute("sName", cWS.m_sSysName);
                         xmlCWS.SetAttribute("sFP", cWS.m_sFanPosition);
                         xmlCWS.SetAttribute("sSR", cWS.m_sServiceRegion);
-                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString());
-                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString());
+                        xmlCWS.SetAttribute("dBH", cWS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dQ", cWS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
 
                         xmlCWS.SetAttribute("sQ", cWS.m_sQ.ToString());
                         xmlCWS.SetAttribute("bHN", cWS.m_bHaveNozzle.ToString());
                         // Wall entries use dZ, the same key as the axisymmetric and corner
                         // entries.
-                        xmlCWS.SetAttribute("dZ", cWS.m_dZ_FuelToSomkeHeight.ToString());
-                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString());
-                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString());
+                        xmlCWS.SetAttribute("dZ", cWS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCp", cWS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dP0", cWS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
 
-                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCWS.SetAttribute("dAo", cWS.m_dAo_AllAirIntakeArea.ToString());
-                        xmlCWS.SetAttribute("dCv", cWS.m_dCv_FlowCoffExhaustPort.ToString());
-                        xmlCWS.SetAttribute("dCo", cWS.m_dCo_FlowCoffAorIntake.ToString());
-                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
+                        xmlCWS.SetAttribute("dT0", cWS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dAo", cWS.m_dAo_AllAirIntakeArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCv", cWS.m_dCv_FlowCoffExhaustPort.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("dCo", cWS.m_dCo_FlowCoffAorIntake.ToString(CultureInfo.InvariantCulture));
+                        xmlCWS.SetAttribute("ddb", cWS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
 
                         
                         xmlelemWS.AppendChild(xmlCWS);
@@ -719,20 +713,20 @@ namespace SmokeControl
                         xmlCCS.SetAttribute("sName", cCS.m_sSysName);
                         xmlCCS.SetAttribute("sFP", cCS.m_sFanPosition);
                         xmlCCS.SetAttribute("sSR", cCS.m_sServiceRegion);
-                        xmlCCS.SetAttribute("dBH", cCS.m_dBuildingHeight.ToString());
-                        xmlCCS.SetAttribute("dQ", cCS.m_dQ_APlaceOfFire.ToString());
+                        xmlCCS.SetAttribute("dBH", cCS.m_dBuildingHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dQ", cCS.m_dQ_APlaceOfFire.ToString(CultureInfo.InvariantCulture));
 
                         xmlCCS.SetAttribute("sQ", cCS.m_sQ.ToString());
                         xmlCCS.SetAttribute("bHN", cCS.m_bHaveNozzle.ToString());
                         // Corner entries share their attribute list with the natural wall entries.
-                        xmlCCS.SetAttribute("dZ", cCS.m_dZ_FuelToSomkeHeight.ToString());
-                        xmlCCS.SetAttribute("dCp", cCS.m_dCp_AirConstantPressure.ToString());
-                        xmlCCS.SetAttribute("dP0", cCS.m_dP0_GasDensityAtAmbientTemperature.ToString());
-                        xmlCCS.SetAttribute("dT0", cCS.m_dT0_AbsoluteTemperatureEnvironment.ToString());
-                        xmlCCS.SetAttribute("dAo", cCS.m_dAo_AllAirIntakeArea.ToString());
-                        xmlCCS.SetAttribute("dCv", cCS.m_dCv_FlowCoffExhaustPort.ToString());
-                        xmlCCS.SetAttribute("dCo", cCS.m_dCo_FlowCoffAorIntake.ToString());
-                        xmlCCS.SetAttribute("ddb", cCS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString());
+                        xmlCCS.SetAttribute("dZ", cCS.m_dZ_FuelToSomkeHeight.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dCp", cCS.m_dCp_AirConstantPressure.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dP0", cCS.m_dP0_GasDensityAtAmbientTemperature.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dT0", cCS.m_dT0_AbsoluteTemperatureEnvironment.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dAo", cCS.m_dAo_AllAirIntakeArea.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dCv", cCS.m_dCv_FlowCoffExhaustPort.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("dCo", cCS.m_dCo_FlowCoffAorIntake.ToString(CultureInfo.InvariantCulture));
+                        xmlCCS.SetAttribute("ddb", cCS.m_ddb_FlueGasUnderSmokeExhaustPortThick.ToString(CultureInfo.InvariantCulture));
                      
                         xmlelemCS.AppendChild(xmlCCS);
                     }
@@ -746,7 +740,15 @@ namespace SmokeControl
                 xmlelem.AppendChild(xmlelem2);
                 //</Project>
 
-                doc.Save(sPath);   //保存         
+                doc.Save(sPath + ".tmp");   //保存         
+
+                // The existing file is replaced only once the new one is written in full, so a
+                // failure in the calculations, the build or the save leaves it as it was.
+                if (File.Exists(sPath))
+                {
+                    File.Delete(sPath);
+                }
+                File.Move(sPath + ".tmp", sPath);
 
                 // True is returned only after Save has completed without an exception.
                 return true;

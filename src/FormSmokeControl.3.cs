@@ -1,6 +1,7 @@
 using SmokeControl.MechanicalDischarge;
 using SmokeControl.NaturalDischarge;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -91,30 +92,26 @@ namespace SmokeControl
                                                 AnteriorChamber cAnteriorChamber = new AnteriorChamber(node.Attributes["sName"].Value);
                                                 cAnteriorChamber.m_sFanPosition = node.Attributes["sFP"].Value;
                                                 cAnteriorChamber.m_sServiceRegion = node.Attributes["sSR"].Value;
-                                                // int.Parse and double.Parse use the current thread
-                                                // culture. A file written with one decimal separator
-                                                // may fail to read, or read differently, on a
-                                                // machine whose culture uses another. For example,
-                                                // "1.5" under a culture that uses a comma as
-                                                // separator raises FormatException and lands in the
-                                                // catch.
+                                                // Decimals are read in the invariant culture, as
+                                                // XmlWrite writes them, whatever the machine's
+                                                // decimal separator.
                                                 cAnteriorChamber.m_nBurdenLayerNumber = int.Parse(node.Attributes["nBLN"].Value);
                                                 // bool.Parse accepts "True" or "False" in any letter
                                                 // case, with surrounding white space. Values such as
                                                 // "1", "0" or "yes" throw and abort the load.
                                                 cAnteriorChamber.m_bTuyereType = bool.Parse(node.Attributes["bTT"].Value);
-                                                cAnteriorChamber.m_dPressureDifference = double.Parse(node.Attributes["dPD"].Value);
-                                                cAnteriorChamber.m_dn_Index = double.Parse(node.Attributes["dn"].Value);
+                                                cAnteriorChamber.m_dPressureDifference = double.Parse(node.Attributes["dPD"].Value, CultureInfo.InvariantCulture);
+                                                cAnteriorChamber.m_dn_Index = double.Parse(node.Attributes["dn"].Value, CultureInfo.InvariantCulture);
                                                 cAnteriorChamber.m_nN1_VentilationLeakageDoorNum = int.Parse(node.Attributes["nN1"].Value);
-                                                cAnteriorChamber.m_dV_DoorwayAvgWindSpeed = double.Parse(node.Attributes["dV"].Value);
+                                                cAnteriorChamber.m_dV_DoorwayAvgWindSpeed = double.Parse(node.Attributes["dV"].Value, CultureInfo.InvariantCulture);
                                                 cAnteriorChamber.m_nN2_OperDoorNumber = int.Parse(node.Attributes["nN2"].Value);
-                                                cAnteriorChamber.m_dAF_EachLayerWindSupplyValve = double.Parse(node.Attributes["dAF"].Value);
+                                                cAnteriorChamber.m_dAF_EachLayerWindSupplyValve = double.Parse(node.Attributes["dAF"].Value, CultureInfo.InvariantCulture);
                                                 cAnteriorChamber.m_nN3_VentilationLeakagValveNumber = int.Parse(node.Attributes["nN3"].Value);
-                                                cAnteriorChamber.m_dCompressionSupplyDuctWindSpeed = double.Parse(node.Attributes["dCSDWS"].Value);
-                                                cAnteriorChamber.m_dCompressionSupplyTuyereWindSpeed = double.Parse(node.Attributes["dCSTWS"].Value);
-                                                cAnteriorChamber.m_dCompressionSupplyTuyereCoefficient = double.Parse(node.Attributes["dCSTC"].Value);
+                                                cAnteriorChamber.m_dCompressionSupplyDuctWindSpeed = double.Parse(node.Attributes["dCSDWS"].Value, CultureInfo.InvariantCulture);
+                                                cAnteriorChamber.m_dCompressionSupplyTuyereWindSpeed = double.Parse(node.Attributes["dCSTWS"].Value, CultureInfo.InvariantCulture);
+                                                cAnteriorChamber.m_dCompressionSupplyTuyereCoefficient = double.Parse(node.Attributes["dCSTC"].Value, CultureInfo.InvariantCulture);
                                                 cAnteriorChamber.m_nCalculationFormula = int.Parse(node.Attributes["nCF"].Value);
-                                                cAnteriorChamber.m_dQueryTableValue = double.Parse(node.Attributes["dQTV"].Value);
+                                                cAnteriorChamber.m_dQueryTableValue = double.Parse(node.Attributes["dQTV"].Value, CultureInfo.InvariantCulture);
                                                 // The door list is emptied before doors from the
                                                 // file are added. Whatever the AnteriorChamber
                                                 // constructor put in it is discarded, so the chamber
@@ -131,9 +128,9 @@ namespace SmokeControl
                                                         Door door = new Door();
                                                         door.m_sDoorType = node2.Attributes["sDT"].Value;
                                                         door.m_sOpenDoorMode = node2.Attributes["sODM"].Value;
-                                                        door.m_dDoorHeight = double.Parse(node2.Attributes["dDH"].Value);
-                                                        door.m_dDoorWidth = double.Parse(node2.Attributes["dDW"].Value);
-                                                        door.m_dDoorSeamWidth = double.Parse(node2.Attributes["dDSW"].Value);
+                                                        door.m_dDoorHeight = double.Parse(node2.Attributes["dDH"].Value, CultureInfo.InvariantCulture);
+                                                        door.m_dDoorWidth = double.Parse(node2.Attributes["dDW"].Value, CultureInfo.InvariantCulture);
+                                                        door.m_dDoorSeamWidth = double.Parse(node2.Attributes["dDSW"].Value, CultureInfo.InvariantCulture);
                                                         // nN is a door count read as an int. A value that
                                                         // does not fit in 32 bits throws OverflowException
                                                         // and aborts the load.
@@ -166,18 +163,18 @@ namespace SmokeControl
                                                 cSmokeProofStaircase.m_sServiceRegion = node.Attributes["sSR"].Value;
                                                 cSmokeProofStaircase.m_nBurdenLayerNumber = int.Parse(node.Attributes["nBLN"].Value);
                                                 cSmokeProofStaircase.m_bTuyereType = bool.Parse(node.Attributes["bTT"].Value);
-                                                cSmokeProofStaircase.m_dPressureDifference = double.Parse(node.Attributes["dPD"].Value);
-                                                cSmokeProofStaircase.m_dn_Index = double.Parse(node.Attributes["dn"].Value);
+                                                cSmokeProofStaircase.m_dPressureDifference = double.Parse(node.Attributes["dPD"].Value, CultureInfo.InvariantCulture);
+                                                cSmokeProofStaircase.m_dn_Index = double.Parse(node.Attributes["dn"].Value, CultureInfo.InvariantCulture);
                                                 cSmokeProofStaircase.m_nN1_VentilationLeakageDoorNum = int.Parse(node.Attributes["nN1"].Value);
-                                                cSmokeProofStaircase.m_dV_DoorwayAvgWindSpeed = double.Parse(node.Attributes["dV"].Value);
+                                                cSmokeProofStaircase.m_dV_DoorwayAvgWindSpeed = double.Parse(node.Attributes["dV"].Value, CultureInfo.InvariantCulture);
                                                 cSmokeProofStaircase.m_nN2_OperDoorNumber = int.Parse(node.Attributes["nN2"].Value);
-                                                cSmokeProofStaircase.m_dAF_EachLayerWindSupplyValve = double.Parse(node.Attributes["dAF"].Value);
+                                                cSmokeProofStaircase.m_dAF_EachLayerWindSupplyValve = double.Parse(node.Attributes["dAF"].Value, CultureInfo.InvariantCulture);
                                                 cSmokeProofStaircase.m_nN3_VentilationLeakagValveNumber = int.Parse(node.Attributes["nN3"].Value);
-                                                cSmokeProofStaircase.m_dCompressionSupplyDuctWindSpeed = double.Parse(node.Attributes["dCSDWS"].Value);
-                                                cSmokeProofStaircase.m_dCompressionSupplyTuyereWindSpeed = double.Parse(node.Attributes["dCSTWS"].Value);
-                                                cSmokeProofStaircase.m_dCompressionSupplyTuyereCoefficient = double.Parse(node.Attributes["dCSTC"].Value);
+                                                cSmokeProofStaircase.m_dCompressionSupplyDuctWindSpeed = double.Parse(node.Attributes["dCSDWS"].Value, CultureInfo.InvariantCulture);
+                                                cSmokeProofStaircase.m_dCompressionSupplyTuyereWindSpeed = double.Parse(node.Attributes["dCSTWS"].Value, CultureInfo.InvariantCulture);
+                                                cSmokeProofStaircase.m_dCompressionSupplyTuyereCoefficient = double.Parse(node.Attributes["dCSTC"].Value, CultureInfo.InvariantCulture);
                                                 cSmokeProofStaircase.m_nCalculationFormula = int.Parse(node.Attributes["nCF"].Value);
-                                                cSmokeProofStaircase.m_dQueryTableValue = double.Parse(node.Attributes["dQTV"].Value);
+                                                cSmokeProofStaircase.m_dQueryTableValue = double.Parse(node.Attributes["dQTV"].Value, CultureInfo.InvariantCulture);
                                                 // As with the anterior chamber, any doors added by
                                                 // the constructor are cleared so the list matches
                                                 // the file exactly.
@@ -189,9 +186,9 @@ namespace SmokeControl
                                                         Door door = new Door();
                                                         door.m_sDoorType = node2.Attributes["sDT"].Value;
                                                         door.m_sOpenDoorMode = node2.Attributes["sODM"].Value;
-                                                        door.m_dDoorHeight = double.Parse(node2.Attributes["dDH"].Value);
-                                                        door.m_dDoorWidth = double.Parse(node2.Attributes["dDW"].Value);
-                                                        door.m_dDoorSeamWidth = double.Parse(node2.Attributes["dDSW"].Value);
+                                                        door.m_dDoorHeight = double.Parse(node2.Attributes["dDH"].Value, CultureInfo.InvariantCulture);
+                                                        door.m_dDoorWidth = double.Parse(node2.Attributes["dDW"].Value, CultureInfo.InvariantCulture);
+                                                        door.m_dDoorSeamWidth = double.Parse(node2.Attributes["dDSW"].Value, CultureInfo.InvariantCulture);
                                                         door.m_nNumber = int.Parse(node2.Attributes["nN"].Value);
                                                         cSmokeProofStaircase.lstDoor.Add(door);
                                                     }
@@ -224,12 +221,12 @@ namespace SmokeControl
                                                         m_bOpenDoorMode = bool.Parse(node.Attributes["bODM"].Value),
                                                         m_bC1_ElevatorDoorDevice = bool.Parse(node.Attributes["bC1"].Value),
                                                         m_bC2_EnclosureWall = bool.Parse(node.Attributes["bC2"].Value),
-                                                        m_dElevatorDoorHeight = double.Parse(node.Attributes["dEDH"].Value),
-                                                        m_dElevatorDoorWidth = double.Parse(node.Attributes["dEDW"].Value),
-                                                        m_dF4_ElevatorShaftAirSupplyCoff = double.Parse(node.Attributes["dF4"].Value),
+                                                        m_dElevatorDoorHeight = double.Parse(node.Attributes["dEDH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dElevatorDoorWidth = double.Parse(node.Attributes["dEDW"].Value, CultureInfo.InvariantCulture),
+                                                        m_dF4_ElevatorShaftAirSupplyCoff = double.Parse(node.Attributes["dF4"].Value, CultureInfo.InvariantCulture),
                                                         m_nd4_OpenElevatorDoorTotal = int.Parse(node.Attributes["nd4"].Value),
-                                                        m_da4_ElevatorShaftEnclosureWallArea = double.Parse(node.Attributes["da4"].Value),
-                                                        m_dA4_ElevatorShaftACArea = double.Parse(node.Attributes["dA4"].Value),
+                                                        m_da4_ElevatorShaftEnclosureWallArea = double.Parse(node.Attributes["da4"].Value, CultureInfo.InvariantCulture),
+                                                        m_dA4_ElevatorShaftACArea = double.Parse(node.Attributes["dA4"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalSmokeGuardAgainstSys.lstUIElevatorShaft.Add(uiElevatorShaft);
                                             }
@@ -250,8 +247,8 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dRefugeLayer = double.Parse(node.Attributes["dRL"].Value),
-                                                        m_dPerSquareMeterAirSupply = double.Parse(node.Attributes["dPSMAS"].Value),
+                                                        m_dRefugeLayer = double.Parse(node.Attributes["dRL"].Value, CultureInfo.InvariantCulture),
+                                                        m_dPerSquareMeterAirSupply = double.Parse(node.Attributes["dPSMAS"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalSmokeGuardAgainstSys.lstUIRefugeLayer.Add(uiRefugeLayer);
                                             }
@@ -281,8 +278,8 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dS_UndergroundGarageArea = double.Parse(node.Attributes["dS"].Value),
-                                                        m_dH_UndergroundGarageHeight = double.Parse(node.Attributes["dH"].Value),
+                                                        m_dS_UndergroundGarageArea = double.Parse(node.Attributes["dS"].Value, CultureInfo.InvariantCulture),
+                                                        m_dH_UndergroundGarageHeight = double.Parse(node.Attributes["dH"].Value, CultureInfo.InvariantCulture),
                                                         m_nn_AirChangeTimes = int.Parse(node.Attributes["nn"].Value),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIUndergroundGarage.Add(uiUndergroundGarage);
@@ -301,7 +298,7 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dVo_AtriumVolume = double.Parse(node.Attributes["dVo"].Value),
+                                                        m_dVo_AtriumVolume = double.Parse(node.Attributes["dVo"].Value, CultureInfo.InvariantCulture),
                                                         m_nn_AirChangeTimes = int.Parse(node.Attributes["nn"].Value),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIAtrium.Add(uiAtrium);
@@ -321,8 +318,8 @@ namespace SmokeControl
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
                                                         m_bSmokeControlZoneNumber = bool.Parse(node.Attributes["bSCZN"].Value),
-                                                        m_dVu_SmokeEmissionPerUnitArea = double.Parse(node.Attributes["dVu"].Value),
-                                                        m_dS_MaxSmokeControlZoneArea = double.Parse(node.Attributes["dS"].Value),
+                                                        m_dVu_SmokeEmissionPerUnitArea = double.Parse(node.Attributes["dVu"].Value, CultureInfo.InvariantCulture),
+                                                        m_dS_MaxSmokeControlZoneArea = double.Parse(node.Attributes["dS"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIClosedWalkway.Add(uiClosedWalkway);
                                             }
@@ -350,18 +347,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
-                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value),
-                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
+                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value, CultureInfo.InvariantCulture),
+                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIAxisymmetricSmoke.Add(uiAxisymmetricSmoke);
                                             }
@@ -379,21 +376,21 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dH1_FuelToBalconyHeight = double.Parse(node.Attributes["dH1"].Value),
-                                                        m_dZb_AboveBalconyHeight = double.Parse(node.Attributes["dZb"].Value),
-                                                        m_dw_FireSourceRegionOpeningWidth = double.Parse(node.Attributes["dw"].Value),
-                                                        m_db_OpeningToBalconyDist = double.Parse(node.Attributes["db"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
-                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value),
-                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value),
+                                                        m_dH1_FuelToBalconyHeight = double.Parse(node.Attributes["dH1"].Value, CultureInfo.InvariantCulture),
+                                                        m_dZb_AboveBalconyHeight = double.Parse(node.Attributes["dZb"].Value, CultureInfo.InvariantCulture),
+                                                        m_dw_FireSourceRegionOpeningWidth = double.Parse(node.Attributes["dw"].Value, CultureInfo.InvariantCulture),
+                                                        m_db_OpeningToBalconyDist = double.Parse(node.Attributes["db"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
+                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value, CultureInfo.InvariantCulture),
+                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIBalconySmoke.Add(uiBalconySmoke);
                                             }
@@ -411,20 +408,20 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dAw_WindowOpeningArea = double.Parse(node.Attributes["dAw"].Value),
-                                                        m_dHw_WindowOpeningHeight = double.Parse(node.Attributes["dHw"].Value),
-                                                        m_dZw_OpeningTopToSmokeHeight = double.Parse(node.Attributes["dZw"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
-                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value),
-                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value),
+                                                        m_dAw_WindowOpeningArea = double.Parse(node.Attributes["dAw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dHw_WindowOpeningHeight = double.Parse(node.Attributes["dHw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dZw_OpeningTopToSmokeHeight = double.Parse(node.Attributes["dZw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
+                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value, CultureInfo.InvariantCulture),
+                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIWindowSmoke.Add(uiWindowSmoke);
                                             }
@@ -445,18 +442,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
-                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value),
-                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
+                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value, CultureInfo.InvariantCulture),
+                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUIWallSmoke.Add(uiWallSmoke);
                                             }
@@ -474,18 +471,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
-                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value),
-                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP_DimensionlessCoff = double.Parse(node.Attributes["dP"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
+                                                        m_da_SmokeExhaustPortLength = double.Parse(node.Attributes["da"].Value, CultureInfo.InvariantCulture),
+                                                        m_db1_SmokeExhaustPortWidth = double.Parse(node.Attributes["db1"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cMechanicalDischargeSys.lstUICornerSmoke.Add(uiCornerSmoke);
                                             }
@@ -517,18 +514,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value),
-                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value),
-                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cNaturalDischargeSys.lstUIAxisymmetricSmoke.Add(uiAxisymmetricSmoke);
                                             }
@@ -549,21 +546,21 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dH1_FuelToBalconyHeight = double.Parse(node.Attributes["dH1"].Value),
-                                                        m_dZb_AboveBalconyHeight = double.Parse(node.Attributes["dZb"].Value),
-                                                        m_dw_FireSourceRegionOpeningWidth = double.Parse(node.Attributes["dw"].Value),
-                                                        m_db_OpeningToBalconyDist = double.Parse(node.Attributes["db"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value),
-                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value),
-                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
+                                                        m_dH1_FuelToBalconyHeight = double.Parse(node.Attributes["dH1"].Value, CultureInfo.InvariantCulture),
+                                                        m_dZb_AboveBalconyHeight = double.Parse(node.Attributes["dZb"].Value, CultureInfo.InvariantCulture),
+                                                        m_dw_FireSourceRegionOpeningWidth = double.Parse(node.Attributes["dw"].Value, CultureInfo.InvariantCulture),
+                                                        m_db_OpeningToBalconyDist = double.Parse(node.Attributes["db"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cNaturalDischargeSys.lstUIBalconySmoke.Add(uiBalconySmoke);
                                             }
@@ -583,20 +580,20 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dAw_WindowOpeningArea = double.Parse(node.Attributes["dAw"].Value),
-                                                        m_dHw_WindowOpeningHeight = double.Parse(node.Attributes["dHw"].Value),
-                                                        m_dZw_OpeningTopToSmokeHeight = double.Parse(node.Attributes["dZw"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value),
-                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value),
-                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
+                                                        m_dAw_WindowOpeningArea = double.Parse(node.Attributes["dAw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dHw_WindowOpeningHeight = double.Parse(node.Attributes["dHw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dZw_OpeningTopToSmokeHeight = double.Parse(node.Attributes["dZw"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cNaturalDischargeSys.lstUIWindowSmoke.Add(uiWindowSmoke);
                                             }
@@ -614,18 +611,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value),
-                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value),
-                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cNaturalDischargeSys.lstUIWallSmoke.Add(uiWallSmoke);
                                             }
@@ -643,18 +640,18 @@ namespace SmokeControl
                                                     {
                                                         m_sFanPosition = node.Attributes["sFP"].Value,
                                                         m_sServiceRegion = node.Attributes["sSR"].Value,
-                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value),
-                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value),
+                                                        m_dBuildingHeight = double.Parse(node.Attributes["dBH"].Value, CultureInfo.InvariantCulture),
+                                                        m_dQ_APlaceOfFire = double.Parse(node.Attributes["dQ"].Value, CultureInfo.InvariantCulture),
                                                         m_sQ = node.Attributes["sQ"].Value,
                                                         m_bHaveNozzle = bool.Parse(node.Attributes["bHN"].Value),
-                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value),
-                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value),
-                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value),
-                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value),
-                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value),
-                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value),
-                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value),
-                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value),
+                                                        m_dZ_FuelToSomkeHeight = double.Parse(node.Attributes["dZ"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCp_AirConstantPressure = double.Parse(node.Attributes["dCp"].Value, CultureInfo.InvariantCulture),
+                                                        m_dP0_GasDensityAtAmbientTemperature = double.Parse(node.Attributes["dP0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dT0_AbsoluteTemperatureEnvironment = double.Parse(node.Attributes["dT0"].Value, CultureInfo.InvariantCulture),
+                                                        m_dAo_AllAirIntakeArea = double.Parse(node.Attributes["dAo"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCv_FlowCoffExhaustPort = double.Parse(node.Attributes["dCv"].Value, CultureInfo.InvariantCulture),
+                                                        m_dCo_FlowCoffAorIntake = double.Parse(node.Attributes["dCo"].Value, CultureInfo.InvariantCulture),
+                                                        m_ddb_FlueGasUnderSmokeExhaustPortThick = double.Parse(node.Attributes["ddb"].Value, CultureInfo.InvariantCulture),
                                                     });
                                                 cScProject.m_cNaturalDischargeSys.lstUICornerSmoke.Add(uiCornerSmoke);
                                             }

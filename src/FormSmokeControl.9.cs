@@ -118,10 +118,8 @@ namespace SmokeControl
                 }
                 else if (i == 5)
                 {
-                    // double.Parse uses the current culture and throws on empty or non-numeric
-                    // text. The exception leaves Excel_Main before the workbook is saved, so no
-                    // report file is written.
-                    cell.PutValue(double.Parse(m_cScProject.m_sBuildingArea));
+                    // A number goes in as a number; empty or other text goes in as it is.
+                    cell.PutValue(NumberOrText(m_cScProject.m_sBuildingArea));
                 }
                 range.Merge();
                 for (int j = 0; j < range.ColumnCount; j++)
@@ -154,14 +152,14 @@ namespace SmokeControl
             range = m_sheet.Cells.CreateRange(nCount, 3, 1, 4);
             range.Merge();
             cell = range[0, 0];
-            // Same parsing rule as the building area: the text must be numeric or the export stops
-            // here.
-            cell.PutValue(double.Parse(m_cScProject.m_sBuildingNumber));
-            cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
-            // Only columns 3 and 6 of this four-column merge are styled. Columns 4 and 5 keep the
-            // default style.
-            cell = range[0, 3];
-            cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
+            // Same rule as the building area: a number, else the text as it is.
+            cell.PutValue(NumberOrText(m_cScProject.m_sBuildingNumber));
+            // Every cell of this four-column merge is styled, as on the other rows.
+            for (int j = 0; j < range.ColumnCount; j++)
+            {
+                cell = range[0, j];
+                cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
+            }
 
             //L9
             nCount += 1;
@@ -172,7 +170,7 @@ namespace SmokeControl
             cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
             range = m_sheet.Cells.CreateRange(nCount, 4, 1, 1);
             cell = range[0, 0];
-            cell.PutValue(double.Parse(m_cScProject.m_sTopNumber));
+            cell.PutValue(NumberOrText(m_cScProject.m_sTopNumber));
             cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
             range = m_sheet.Cells.CreateRange(nCount, 5, 1, 1);
             cell = range[0, 0];
@@ -180,7 +178,7 @@ namespace SmokeControl
             cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
             range = m_sheet.Cells.CreateRange(nCount, 6, 1, 1);
             cell = range[0, 0];
-            cell.PutValue(double.Parse(m_cScProject.m_sBottomNumber));
+            cell.PutValue(NumberOrText(m_cScProject.m_sBottomNumber));
             cell.SetStyle(CellStyle(m_book, true, false, false, TextAlignmentType.Left));
 
             //L10
@@ -315,15 +313,24 @@ namespace SmokeControl
             nCount = Excel_NDS_CornerSmoke(nCount);
         }
         /// <summary>
-        /// Writes the report to sPath. Any existing file at that path is deleted before the new
-        /// workbook is built. If building or saving then throws, the old file is already gone.
+        /// 工程信息的数值：可读作数字时为数字，否则为原文本（如空白）
+        /// </summary>
+        object NumberOrText(string str)
+        {
+            double d;
+            if (double.TryParse(str, out d))
+            {
+                return d;
+            }
+            return str;
+        }
+
+        /// <summary>
+        /// Writes the report to sPath. Any existing file at that path is deleted once the new
+        /// workbook is built, so a failure while building leaves it as it was.
         /// </summary>
         private void OutputExcel(String sPath)
         {
-            if (System.IO.File.Exists(sPath))
-            {
-                System.IO.File.Delete(sPath);
-            }
             Workbook newBook = new Workbook();
             Worksheet newSheet = newBook.Worksheets[0];
             // Excel_Main and its section writers read m_book and m_sheet, so these two fields must
@@ -332,6 +339,10 @@ namespace SmokeControl
             m_sheet = newSheet;
             newSheet.Name = "工程信息及计算依据";
             Excel_Main();   
+            if (System.IO.File.Exists(sPath))
+            {
+                System.IO.File.Delete(sPath);
+            }
             newBook.Save(sPath);
             // The success message is shown only after Save returns without throwing.
             System.Windows.Forms.MessageBox.Show(string.Format("生成成功!"));
@@ -749,8 +760,10 @@ namespace SmokeControl
                 {
                     foreach (TreeNode x in node.Nodes)
                     {
-                        foreach (TreeNode xTn in x.Nodes)
+                        // Backwards, so that a removal does not skip the node after it.
+                        for (int i = x.Nodes.Count - 1; i >= 0; i--)
                         {
+                            TreeNode xTn = x.Nodes[i];
                             if (xTn != null)
                             {
                                 if (xTn.Nodes.Count == 0)

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using SmokeControl.MechanicalSmokeGuardAgainst;
@@ -107,13 +109,17 @@ namespace SmokeControl.Tests
             NewSystem("机械防烟系统", "前室", "前室1");
             Ui.Call(m_form, "treeView_AfterLabelEdit", m_form.treeView, new NodeLabelEditEventArgs(m_form.treeView.SelectedNode, "前室A"));
             Assert.Equal("前室A", Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber[0].m_AC.m_sSysName);
+            // A second rename of the same node, still selected, renames the same system again.
+            Ui.Call(m_form, "treeView_AfterLabelEdit", m_form.treeView, new NodeLabelEditEventArgs(m_form.treeView.SelectedNode, "前室B"));
+            Assert.Equal("前室B", Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber[0].m_AC.m_sSysName);
+            m_form.treeView.SelectedNode.Text = "前室B";
             // The tree's 复制系统 acts on the renamed system.
             Ui.Click(m_form, "复制系统ToolStripMenuItem_Click");
-            Assert.Equal("前室A-副本", m_form.treeView.SelectedNode.Text);
+            Assert.Equal("前室B-副本", m_form.treeView.SelectedNode.Text);
             Assert.Equal(2, Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber.Count);
 
-            Ui.Call(m_form, "DelSys", "机械防烟系统", "前室", "前室A");
-            Assert.Equal("前室A-副本", Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber.Single().m_AC.m_sSysName);
+            Ui.Call(m_form, "DelSys", "机械防烟系统", "前室", "前室B");
+            Assert.Equal("前室B-副本", Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber.Single().m_AC.m_sSysName);
             // The last system gone, the kind is dropped and its node with it.
             Ui.Call(m_form, "DelSys", "机械防烟系统", "前室", "");
             Ui.Call(m_form, "TreeViewShow");
@@ -154,11 +160,44 @@ namespace SmokeControl.Tests
                 Assert.Equal(17, opened.treeView.Nodes[0].Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
             }
 
+            // A save that fails in its calculation leaves the file saved before as it was.
+            string sSaved = File.ReadAllText(sPath);
+            Ui.Type(Page(), "txtDoubleEvacuationDoorWidth", "宽");
+            Assert.False((bool)Ui.Call(m_form, "XmlWrite", sPath));
+            Assert.Equal(sSaved, File.ReadAllText(sPath));
+
             // 新建 starts a fresh project.
             Ui.Call(m_form, "Initialization");
             Ui.Call(m_form, "TreeViewShow");
             Assert.Null(Project(m_form).m_sPath);
             Assert.Equal(0, m_form.treeView.Nodes[0].Nodes[0].Nodes.Count);
+        }
+
+        [Fact]
+        public void ProjectSavedUnderACommaCultureOpensUnderAnother()
+        {
+            CultureInfo ciOld = Thread.CurrentThread.CurrentCulture;
+            string sPath = Path.Combine(m_sDir, "工程1.tzsmk");
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                using (FormSmokeControl form = new FormSmokeControl())
+                {
+                    Ui.Call(form, "AddSystem", "机械防烟系统", "前室", "前室1", "屋顶", "");
+                    Ui.Type(Project(form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber[0], "txtDoubleEvacuationDoorWidth", "1,8");
+                    Assert.True((bool)Ui.Call(form, "XmlWrite", sPath));
+                }
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                using (FormSmokeControl opened = new FormSmokeControl())
+                {
+                    Assert.True((bool)Ui.Call(opened, "XmlRead", sPath));
+                    Assert.Equal(1.8, Project(opened).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber[0].m_AC.lstDoor[0].m_dDoorWidth);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = ciOld;
+            }
         }
 
         /// <summary>
@@ -181,6 +220,9 @@ namespace SmokeControl.Tests
         [Fact]
         public void ExcelReportHoldsEverySystemBlock()
         {
+            // Project figures that are not numbers go into the report as they are.
+            Project(m_form).m_sBuildingArea = "";
+            Project(m_form).m_sBuildingNumber = "约30";
             Aspose.Cells.Workbook book = Report();
             string sPath = Path.Combine(m_sDir, "计算书.xlsx");
             book.Save(sPath);
@@ -201,7 +243,9 @@ namespace SmokeControl.Tests
                 Assert.Contains("总送风量 L = 39085.443 m^3/h", texts);
                 // The lift shaft has no lobby by default, and the report says so.
                 Assert.Contains("电梯井有无前室：0（无前室）", texts);
-                Assert.Contains("窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = 0.382", texts);
+                Assert.Contains("约30", texts);
+                // Both window plumes, mechanical and natural, show αw and not the opening area.
+                Assert.Equal(2, texts.Count(t => t == "窗口烟缕型修正系数 αw= 2.4* Aw^(2/5) *Hw^(1/5) -2.1*Hw = 0.382"));
                 Assert.True(sheet.Cells["A2"].Merge);
             }
         }
