@@ -74,9 +74,12 @@ namespace SmokeControl.MechanicalDischarge
             // already updated and skips ResultUpdata.
             m_BS.m_dBuildingHeight = Double.Parse(txtBuildingHeight.Text);
             // Takes the number before the first "-" in the selected text, e.g. "3.0-设有喷淋的商场" gives
-            // 3.0. With no selection the text is empty, IndexOf returns -1 and Substring throws.
-            m_BS.m_dQ_APlaceOfFire = Double.Parse(comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            m_BS.m_sQ = comBoxQ_APlaceOfFire.Text ;
+            // 3.0. With no selection, as when the stored text matches no item, the stored fire size is kept.
+            if (comBoxQ_APlaceOfFire.SelectedIndex >= 0)
+            {
+                m_BS.m_dQ_APlaceOfFire = Double.Parse(comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
+                m_BS.m_sQ = comBoxQ_APlaceOfFire.Text ;
+            }
             m_BS.m_bHaveNozzle = radBtnHave.Checked;
             m_BS.m_dH1_FuelToBalconyHeight = Double.Parse(txtH1_FuelToBalconyHeight.Text) ;
             m_BS.m_dZb_AboveBalconyHeight = Double.Parse(txtZb_AboveBalconyHeight.Text);

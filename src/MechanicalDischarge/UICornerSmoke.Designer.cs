@@ -56,8 +56,11 @@ namespace SmokeControl.MechanicalDischarge
         public void ParameterWrite()
         {
             m_CS.m_dBuildingHeight                      = (double)double.Parse(txtBuildingHeight.Text);
-            m_CS.m_dQ_APlaceOfFire                      = (double)double.Parse(comBoxQ_APlaceOfFire.Text.Substring(0,comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            m_CS.m_sQ                                   = comBoxQ_APlaceOfFire.Text;
+            if (comBoxQ_APlaceOfFire.SelectedIndex >= 0)
+            {
+                m_CS.m_dQ_APlaceOfFire                      = (double)double.Parse(comBoxQ_APlaceOfFire.Text.Substring(0,comBoxQ_APlaceOfFire.Text.IndexOf("-")));
+                m_CS.m_sQ                                   = comBoxQ_APlaceOfFire.Text;
+            }
             m_CS.m_bHaveNozzle                          = radBtnHave.Checked;
             m_CS.m_dZ_FuelToSomkeHeight                 = (double)double.Parse(txtZ_FuelToSomkeHeight.Text);
             m_CS.m_dCp_AirConstantPressure              = (double)double.Parse(txtCp_AirConstantPressure.Text);

@@ -88,10 +88,13 @@ namespace SmokeControl.NaturalDischarge
             // Fields written before a failing parse keep their new values.
             m_BS.m_dBuildingHeight = double.Parse(this.txtBuildingHeight.Text);
             // The number before the first "-" in the item text is the fire size, so "3.0-设有喷淋的商场"
-            // gives 3.0. With no item selected the text is empty, IndexOf gives -1 and Substring
-            // throws.
-            m_BS.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            m_BS.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            // gives 3.0. With no item selected, as when the stored text matches none, the stored
+            // fire size is kept.
+            if (comBoxQ_APlaceOfFire.SelectedIndex >= 0)
+            {
+                m_BS.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
+                m_BS.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            }
             m_BS.m_bHaveNozzle = this.radBtnHave.Checked;
             m_BS.m_dH1_FuelToBalconyHeight = double.Parse(this.txtH1_FuelToBalconyHeight.Text);
             m_BS.m_dZb_AboveBalconyHeight = double.Parse(this.txtZb_AboveBalconyHeight.Text);

@@ -74,10 +74,13 @@ namespace SmokeControl.NaturalDischarge
             // Fields written before a failing parse keep their new values.
             model.m_dBuildingHeight = double.Parse(this.txtBuildingHeight.Text);
             // The number before the first "-" in the item text is the fire size, so "3.0-设有喷淋的商场"
-            // gives 3.0. With no item selected the text is empty, IndexOf gives -1 and Substring
-            // throws.
-            model.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            model.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            // gives 3.0. With no item selected, as when the stored text matches none, the stored
+            // fire size is kept.
+            if (comBoxQ_APlaceOfFire.SelectedIndex >= 0)
+            {
+                model.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
+                model.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            }
             model.m_bHaveNozzle = this.radBtnHave.Checked;
             model.m_dZ_FuelToSomkeHeight = double.Parse(this.txtZ_FuelToSomkeHeight.Text);
             model.m_dCp_AirConstantPressure = double.Parse(this.txtCp_AirConstantPressure.Text);

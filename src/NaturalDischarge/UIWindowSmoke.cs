@@ -87,10 +87,13 @@ namespace SmokeControl.NaturalDischarge
             // Fields written before a failing parse keep their new values.
             m_WS.m_dBuildingHeight = double.Parse(this.txtBuildingHeight.Text);
             // The number before the first "-" in the item text is the fire size, so "3.0-设有喷淋的商场"
-            // gives 3.0. With no item selected the text is empty, IndexOf gives -1 and Substring
-            // throws.
-            m_WS.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
-            m_WS.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            // gives 3.0. With no item selected, as when the stored text matches none, the stored
+            // fire size is kept.
+            if (comBoxQ_APlaceOfFire.SelectedIndex >= 0)
+            {
+                m_WS.m_dQ_APlaceOfFire = double.Parse(this.comBoxQ_APlaceOfFire.Text.Substring(0, comBoxQ_APlaceOfFire.Text.IndexOf("-")));
+                m_WS.m_sQ = this.comBoxQ_APlaceOfFire.Text;
+            }
             m_WS.m_bHaveNozzle = this.radBtnHave.Checked;
             m_WS.m_dAw_WindowOpeningArea = double.Parse(this.txtAw_WindowOpeningArea.Text);
             m_WS.m_dHw_WindowOpeningHeight = double.Parse(this.txtHw_WindowOpeningHeight.Text);

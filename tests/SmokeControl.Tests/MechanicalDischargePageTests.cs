@@ -31,6 +31,18 @@ namespace SmokeControl.Tests
         }
 
         [Fact]
+        public void AStoredFireSizeThatNoItemMatchesIsKept()
+        {
+            BalconySmoke bs = new BalconySmoke("阳台1") { m_dQ_APlaceOfFire = 2.0, m_sQ = "2.0-其他场所" };
+            Ui.Click(new UIBalconySmoke(bs), "btnCalculation_Click");
+            Assert.Equal(2.0, bs.m_dQ_APlaceOfFire);
+            Assert.Equal("2.0-其他场所", bs.m_sQ);
+            WallSmoke ws = new WallSmoke("墙1") { m_dQ_APlaceOfFire = 2.0, m_sQ = "2.0-其他场所" };
+            Ui.Click(new UIWallSmoke(ws), "btnCalculation_Click");
+            Assert.Equal(2.0, ws.m_dQ_APlaceOfFire);
+        }
+
+        [Fact]
         public void WallPageCalculates()
         {
             UIWallSmoke ui = new UIWallSmoke("墙1", "屋顶", "1层");
