@@ -781,8 +781,12 @@ namespace SmokeControl
                 if (dr == DialogResult.Yes)
                 {
                     保存ToolStripMenuItem_Click(sender, e);
+                    if (m_sProjectValue != StringProject(m_cScProject))
+                    {
+                        return;
+                    }
                 }
-                if (dr == DialogResult.Cancel || m_sProjectValue != StringProject(m_cScProject) && dr == DialogResult.Yes)
+                else if (dr == DialogResult.Cancel)
                 {
                     return;
                 }
