@@ -356,6 +356,9 @@ namespace SmokeControl
             MechanicalSmokeGuardAgainstSys sga = m_cScProject.m_cMechanicalSmokeGuardAgainstSys;
             MechanicalDischargeSys md = m_cScProject.m_cMechanicalDischargeSys;
             NaturalDischargeSys nd = m_cScProject.m_cNaturalDischargeSys;
+            // A menu item takes no focus, so the boxes are validated here, as leaving a box would:
+            // a box left blank gets its initial value before it is read.
+            this.ValidateChildren();
             IEnumerable<IUILimit>[] arrUI = {
                 sga.lstUIAnteriorChamber, sga.lstUISmokeProofStaircase, sga.lstUIElevatorShaft, sga.lstUIRefugeLayer,
                 md.lstUIUndergroundGarage, md.lstUIAtrium, md.lstUIClosedWalkway, md.lstUIAxisymmetricSmoke,
@@ -661,6 +664,8 @@ namespace SmokeControl
             // Every editor control on panel3 writes its on-screen values into its model first, so
             // the copy includes edits that were not yet stored. The match uses the exact type, so
             // a derived control type would not be written.
+            // As in 全部计算, a box left blank gets its initial value first.
+            this.ValidateChildren();
             foreach (System.Windows.Forms.Control xControl in panel3.Controls )
             {
                 Type oType = xControl.GetType();

@@ -113,7 +113,8 @@ namespace SmokeControl.Tests
             Ui.Call(m_form, "treeView_AfterLabelEdit", m_form.treeView, new NodeLabelEditEventArgs(m_form.treeView.SelectedNode, "前室B"));
             Assert.Equal("前室B", Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber[0].m_AC.m_sSysName);
             m_form.treeView.SelectedNode.Text = "前室B";
-            // The tree's 复制系统 acts on the renamed system.
+            // The tree's 复制系统 acts on the renamed system, a box left blank read as its initial value.
+            Ui.Type(Page(), "txtDoubleEvacuationDoorWidth", "");
             Ui.Click(m_form, "复制系统ToolStripMenuItem_Click");
             Assert.Equal("前室B-副本", m_form.treeView.SelectedNode.Text);
             Assert.Equal(2, Project(m_form).m_cMechanicalSmokeGuardAgainstSys.lstUIAnteriorChamber.Count);
@@ -136,6 +137,10 @@ namespace SmokeControl.Tests
             Ui.Click(m_form, "全部计算AToolStripMenuItem_Click");
             Assert.Equal(2000, Project(m_form).m_cMechanicalDischargeSys.lstUIUndergroundGarage[0].m_UG.m_dS_UndergroundGarageArea);
             Assert.Equal("72000", Ui.Text(page, "txtV_SmokeEmission"));
+            // A box left blank, as the menu finds it, is read as its initial value.
+            Ui.Type(page, "txtS_UndergroundGarageArea", "");
+            Ui.Click(m_form, "全部计算AToolStripMenuItem_Click");
+            Assert.Equal(0, Project(m_form).m_cMechanicalDischargeSys.lstUIUndergroundGarage[0].m_UG.m_dS_UndergroundGarageArea);
         }
 
         [Fact]
