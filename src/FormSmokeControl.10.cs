@@ -428,9 +428,13 @@ namespace SmokeControl
                 }
             }
 
-            // Label editing stays off except while a rename is in progress. It has to be switched
-            // on again before the next BeginEdit can open an editor.
-            treeView.LabelEdit = false;
+            // Label editing stays off except while a rename is in progress, as it still is when a
+            // refused name reopened the editor above. It has to be switched on again before the
+            // next BeginEdit can open an editor.
+            if (!e.CancelEdit)
+            {
+                treeView.LabelEdit = false;
+            }
         }
 
         /// <summary>
