@@ -661,11 +661,11 @@ namespace SmokeControl
         /// <param name="e"></param>
         private void 复制系统ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // As in 全部计算, a box left blank gets its initial value first.
+            this.ValidateChildren();
             // Every editor control on panel3 writes its on-screen values into its model first, so
             // the copy includes edits that were not yet stored. The match uses the exact type, so
             // a derived control type would not be written.
-            // As in 全部计算, a box left blank gets its initial value first.
-            this.ValidateChildren();
             foreach (System.Windows.Forms.Control xControl in panel3.Controls )
             {
                 Type oType = xControl.GetType();
